@@ -21,9 +21,6 @@ namespace ElektrickePohony
             SeznamZmen sz = new SeznamZmen();
             sz.ShowDialog();
         }
-        private Deska deska;
-        public Nastaveni nastaveni;
-        private bool bZmenaPohonu;
         private void buttonObjKodPosledni_Click(object sender, EventArgs e)
         {
             string poho = Config.Default.pohon;
@@ -83,9 +80,6 @@ namespace ElektrickePohony
                 }
             }
         }
-        private Dictionary<int, Registr> Registry;
-        private Dictionary<int, Prikaz> SekvencerPrikazy;
-        private Utils utils;
         private void buttonDeskaOdpojit_Click(object sender, EventArgs e)
         {
             toolStripProgressBarPohon.Value = 0;
@@ -673,9 +667,6 @@ namespace ElektrickePohony
                 ImportSouborSekvencer(files[0]);
             }
         }
-        public bool bCZ = false;
-        private List<string> Audit;
-        private string kodPohonu;
         private void button3_Click(object sender, EventArgs e) //Dokumentace
         {
             if (bCZ)
@@ -694,14 +685,11 @@ namespace ElektrickePohony
             Config.Default["baudu"] = int.Parse(comboBoxPocetBaudu.Items[comboBoxPocetBaudu.SelectedIndex].ToString());
             Config.Default.Save();
         }
-        private string nazevPortu;
-        private int saveData;
 
         /// <summary>
         /// This holds the row highlighted as a jump target, so that it can be reset to white when
         /// the cursor moves. A value of -1 means no row is highlighted.
         /// </summary>
-        int last_jump_row = -1;
         private void dataGridViewSekvencer_SelectionChanged(object sender, EventArgs e)
         {
             // The row-count check skips this handler while the grid is still being filled, when

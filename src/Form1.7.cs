@@ -103,7 +103,7 @@ namespace ElektrickePohony
             this.toolStripStatusLabelKodPohonu.Text = (bCZ ? "Kód pohonu: nezadáno" : "Order code of actuator: not given");
             this.toolStripStatusLabelKodPohonu.ForeColor = SystemColors.ControlText;
 
-            this.g_Pohon.Pohon["je"] = 0d;
+            g_Pohon.Pohon["je"] = 0d;
             this.kodPohonu = "";
 
             this.bZmenaPohonu = true;

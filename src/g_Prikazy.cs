@@ -174,97 +174,97 @@ namespace ElektrickePohony
             new PrikazConfig("PROGRAM_ID", 1, new Jednotky(), true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_ORIGIN") ,
-            new PrikazConfig("SET_ORIGIN", 2, new Jednotky(), minVal: float.MinValue, maxVal: float.MaxValue, penaltyMin: 1, vAllowed: false, keepVisible: true) },
+            new PrikazConfig("SET_ORIGIN", 2, new Jednotky(), float.MinValue, float.MaxValue, 1, false, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_SPEED") ,
-            new PrikazConfig("SET_SPEED", 3, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), minVal: 30, maxVal: 4000, vAllowed: false, keepVisible: true) },
+            new PrikazConfig("SET_SPEED", 3, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), 30, 4000, false, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "ACCELERATION") ,
-            new PrikazConfig("ACCELERATION", 4, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), minVal: 1000, maxVal: 15000, vAllowed: false, keepVisible: true) },
+            new PrikazConfig("ACCELERATION", 4, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), 1000, 15000, false, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "DECELERATION") ,
-            new PrikazConfig("DECELERATION", 5, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), minVal: 1000, maxVal: 15000, vAllowed: false, keepVisible: true) },
+            new PrikazConfig("DECELERATION", 5, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), 1000, 15000, false, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "RUN_TO_DISTANCE") ,
-            new PrikazConfig("RUN_TO_DISTANCE", 6, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), lWini: true, keepVisible: true) },
+            new PrikazConfig("RUN_TO_DISTANCE", 6, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), true, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "RUN_TO_POSITION") ,
-            new PrikazConfig("RUN_TO_POSITION", 7, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), lWini: true, keepVisible: true) },
+            new PrikazConfig("RUN_TO_POSITION", 7, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), true, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "RUN_TO_INPUT") ,
-            new PrikazConfig("RUN_TO_INPUT", 8, new Jednotky(), minVal: 1, maxVal: 5, vAllowed: false, lAllowed: false) },
+            new PrikazConfig("RUN_TO_INPUT", 8, new Jednotky(), 1, 5, false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "RUN_UNLIMITED") ,
-            new PrikazConfig("RUN_UNLIMITED", 9, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), minVal: 30, maxVal: 4000, vAllowed: false, keepVisible: true) },
+            new PrikazConfig("RUN_UNLIMITED", 9, new Jednotky(true, "ot/min", "rpm", "mm/s", "mm/s"), 30, 4000, false, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "STOP_AT_DISTANCE") ,
-            new PrikazConfig("STOP_AT_DISTANCE", 10, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), lWini: true, keepVisible: true) },
+            new PrikazConfig("STOP_AT_DISTANCE", 10, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), true, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "STOP_AT_POSITION") ,
-            new PrikazConfig("STOP_AT_POSITION", 11, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), lWini: true, keepVisible: true) },
+            new PrikazConfig("STOP_AT_POSITION", 11, new Jednotky(true, "pulzů", "pulses", "mm", "mm"), true, true) },
 
             { jmenoPopis.First(kvp => kvp.Key == "STOP_AT_MEMORY") ,
-            new PrikazConfig("STOP_AT_MEMORY", 12, new Jednotky(), iAllowed: false) },
+            new PrikazConfig("STOP_AT_MEMORY", 12, new Jednotky(), false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "WAIT_MS") ,
-            new PrikazConfig("WAIT_MS", 13, new Jednotky(false, "ms", "ms", "", ""), lWini: false, vAllowed: false, lAllowed: false) },
+            new PrikazConfig("WAIT_MS", 13, new Jednotky(false, "ms", "ms", "", ""), false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "WAIT_FOR_INPUT") ,
-            new PrikazConfig("WAIT_FOR_INPUT", 14, new Jednotky(), new float[] {-5,-4,-3,-2,-1,1,2,3,4,5}, keepVisible: true, vAllowed: false) },
+            new PrikazConfig("WAIT_FOR_INPUT", 14, new Jednotky(), new float[] {-5,-4,-3,-2,-1,1,2,3,4,5}, true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_COUNTER") ,
-            new PrikazConfig("SET_COUNTER", 15, new Jednotky(), iAllowed: false) },
+            new PrikazConfig("SET_COUNTER", 15, new Jednotky(), false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "ADD_COUNTER") ,
-            new PrikazConfig("ADD_COUNTER", 16, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("ADD_COUNTER", 16, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SWITCH_OUTPUT_AFTER") ,
-            new PrikazConfig("SWITCH_OUTPUT_AFTER", 17, new Jednotky(), iAllowed: false, vAllowed: false) },
+            new PrikazConfig("SWITCH_OUTPUT_AFTER", 17, new Jednotky(), false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "STAY_UNLIMITED") ,
-            new PrikazConfig("STAY_UNLIMITED", 18, new Jednotky(), iAllowed: false) },
+            new PrikazConfig("STAY_UNLIMITED", 18, new Jednotky(), false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_OUTPUT_TO") ,
-            new PrikazConfig("SET_OUTPUT_TO", 19, new Jednotky(), minVal: 0, maxVal: 1, vAllowed: false, lAllowed: false) },
+            new PrikazConfig("SET_OUTPUT_TO", 19, new Jednotky(), 0, 1, false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "HOMING") ,
-            new PrikazConfig("HOMING", 20, new Jednotky(),  new float[] { -1, 0, 1 }, keepVisible: true, vAllowed: false) },
+            new PrikazConfig("HOMING", 20, new Jednotky(),  new float[] { -1, 0, 1 }, true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_MEMORY") ,
-            new PrikazConfig("SET_MEMORY", 21, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("SET_MEMORY", 21, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "ADD_MEMORY") ,
-            new PrikazConfig("ADD_MEMORY", 22, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("ADD_MEMORY", 22, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_MEMORY_SKIP") ,
-            new PrikazConfig("COMPARE_MEMORY_SKIP", 23, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("COMPARE_MEMORY_SKIP", 23, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_COUNTER_SKIP") ,
-            new PrikazConfig("COMPARE_COUNTER_SKIP", 24, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("COMPARE_COUNTER_SKIP", 24, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_POSITION_SKIP") ,
-            new PrikazConfig("COMPARE_POSITION_SKIP", 25, new Jednotky(), lWini: true, vAllowed: false) },
+            new PrikazConfig("COMPARE_POSITION_SKIP", 25, new Jednotky(), true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_OUTPUT_SKIP") ,
-            new PrikazConfig("COMPARE_OUTPUT_SKIP", 26, new Jednotky(), minVal: 0, maxVal: 1, vAllowed: false, lAllowed: false) },
+            new PrikazConfig("COMPARE_OUTPUT_SKIP", 26, new Jednotky(), 0, 1, false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_INPUT_SKIP") ,
-            new PrikazConfig("COMPARE_INPUT_SKIP", 27, new Jednotky(), new float[] { -5, -4, -3, -2, -1, 1, 2, 3, 4, 5 } , keepVisible: true, vAllowed: false) },
+            new PrikazConfig("COMPARE_INPUT_SKIP", 27, new Jednotky(), new float[] { -5, -4, -3, -2, -1, 1, 2, 3, 4, 5 } , true, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "COMPARE_TIMER_SKIP") ,
-            new PrikazConfig("COMPARE_TIMER_SKIP", 28, new Jednotky(), vAllowed: false, lAllowed: false) },
+            new PrikazConfig("COMPARE_TIMER_SKIP", 28, new Jednotky(), false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "JUMP_TO_LINE") ,
-            new PrikazConfig("JUMP_TO_LINE", 29, new Jednotky(), minVal: 0, maxVal: 199, vAllowed: false, lAllowed: false) },
+            new PrikazConfig("JUMP_TO_LINE", 29, new Jednotky(), 0, 199, false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "SET_TIMER") ,
-            new PrikazConfig("SET_TIMER", 30, new Jednotky(), vAllowed: false, lAllowed: false) },
+            new PrikazConfig("SET_TIMER", 30, new Jednotky(), false, false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "GET_POSITION_MEMORY") ,
-            new PrikazConfig("GET_POSITION_MEMORY", 31, new Jednotky(), iAllowed: false) },
+            new PrikazConfig("GET_POSITION_MEMORY", 31, new Jednotky(), false) },
 
             { jmenoPopis.First(kvp => kvp.Key == "END_OF_COMMAND") ,
-            new PrikazConfig("END_OF_COMMAND", 255, new Jednotky(), iAllowed: false) }
+            new PrikazConfig("END_OF_COMMAND", 255, new Jednotky(), false) }
         };
 
         /// <summary>
