@@ -374,7 +374,7 @@ namespace ElektrickePohony
             try
             {
                 WebClient wc = new WebClient();
-                Stream streamOnline = wc.OpenRead("https://update.example/objekty/el/verze.txt");
+                Stream streamOnline = wc.OpenRead(Config.Default.aktualizaceAdresa + "verze.txt");
                 StreamReader verzeOnline = new StreamReader(streamOnline);
 
                 Version verze = new Version(verzeProgramu);
@@ -389,7 +389,7 @@ namespace ElektrickePohony
                             StatusAktivni(bCZ ? "Stahuji novou verzi" : "Downloading new version");
                             this.Enabled = false;
 
-                            var url = new Uri("https://update.example/objekty/el/el_pohony_setup.exe");
+                            var url = new Uri(Config.Default.aktualizaceAdresa + "el_pohony_setup.exe");
                             cestaProgram = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Temp/norlafen_update.exe");
                             try
                             {

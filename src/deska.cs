@@ -77,6 +77,31 @@ namespace ElektrickePohony
 
             this.deskaAdresa = deskaAdresa;
             this.form1 = rodic;
+
+            // Mono DataReceived nevyvolává, proto tam příchozí bajty hlídá vlastní vlákno. Skončí
+            // spolu s portem, který si drží, i když Dekonstruktor pole port vynuluje.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                SerialPort hlidanyPort = port;
+                new Thread(() =>
+                {
+                    while (hlidanyPort.IsOpen)
+                    {
+                        try
+                        {
+                            if (hlidanyPort.BytesToRead > 0)
+                            {
+                                // Krátké čekání, aby se celá odpověď přečetla najednou
+                                Thread.Sleep(5);
+                                UdalostDataRecieved(hlidanyPort, null);
+                            }
+                            else
+                                Thread.Sleep(1);
+                        }
+                        catch (Exception) { }
+                    }
+                }) { IsBackground = true }.Start();
+            }
         }
 
         /// <summary>

@@ -1,15 +1,89 @@
-using System.Linq;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace ElektrickePohony.Tests
 {
+    /// <summary>
+    /// Start programu a kontrola aktualizací proti náhradnímu serveru ze stubs/update.
+    /// </summary>
     public class StartTests
     {
-        [Fact]
-        public void Sestaveni()
+        private static T Pole<T>(Form1 form, string jmeno)
         {
-            Assert.Equal(1, 1);
+            return (T)typeof(Form1).GetField(jmeno, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void ProgramSeSpustiSeSestiZalozkamiANastavenim()
+        {
+            Config.Default["progKontrolaAktualizaci"] = false;
+            using (Form1 form = new Form1(null))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                TabControl zalozky = Pole<TabControl>(form, "tabControlHlavni");
+                Assert.Equal(6, zalozky.TabPages.Count);
+                Assert.NotNull(form.nastaveni);
+                // Zkratky z nastavení se doplní do popisků tlačítek sekvenceru
+                string zkratka = form.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable();
+                Assert.Contains("(" + zkratka + ")", Pole<ToolStripButton>(form, "toolStripButtonVlozitRadekPod").ToolTipText);
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void KontrolaAktualizaceOhlasiJenNovejsiVerzi(bool novejsi)
+        {
+            // Novější verzi nabízí složka stubs/update, stejnou verzi dočasná složka
+            string slozka = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/update"));
+            if (!novejsi)
+            {
+                slozka = Path.Combine(Path.GetTempPath(), "ep_aktualizace_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(slozka);
+                File.WriteAllText(Path.Combine(slozka, "verze.txt"), FileVersionInfo.GetVersionInfo(typeof(Form1).Assembly.Location).ProductVersion);
+            }
+
+            TcpListener volny = new TcpListener(IPAddress.Loopback, 0);
+            volny.Start();
+            int port = ((IPEndPoint)volny.LocalEndpoint).Port;
+            volny.Stop();
+
+            Process server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory \"" + slozka + "\"") { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            try
+            {
+                for (int i = 0; i < 100; i++)
+                {
+                    try { new TcpClient("127.0.0.1", port).Close(); break; }
+                    catch (SocketException) { Thread.Sleep(50); }
+                }
+
+                Config.Default["progKontrolaAktualizaci"] = true;
+                Config.Default["progUpozorneniAktualizace"] = false;
+                Config.Default["aktualizaceAdresa"] = "http://127.0.0.1:" + port + "/";
+                using (Form1 form = new Form1(null))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(novejsi, Pole<ToolStripStatusLabel>(form, "toolStripStatusLabelAktualizace").Available);
+                }
+            }
+            finally
+            {
+                Config.Default["progKontrolaAktualizaci"] = false;
+                Config.Default["progUpozorneniAktualizace"] = true;
+                Config.Default["aktualizaceAdresa"] = "https://update.example/objekty/el/";
+                Config.Default.Save();
+                server.Kill();
+            }
         }
     }
 }
