@@ -37,6 +37,19 @@ namespace ElektrickePohony
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono zapíše nastavení, která mají výchozí hodnotu, jako prázdná (barva se pak načte
+        /// jako Color.Empty); proto se před uložením všechna znovu přiřadí.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty vlastnost in Properties)
+            {
+                this[vlastnost.Name] = this[vlastnost.Name];
+            }
+            base.Save();
+        }
+
         #region Program
 
         // True = čeština, False = angličtina
