@@ -99,10 +99,10 @@ namespace DeskaStandIn
 
             // A handful of past events, then the end mark 0xFF; the rest of the log is empty.
             log.Add(ZaznamLogu(1200, 0x01, 24, 24.1));
-            log.Add(ZaznamLogu(5400, 0x02, 0, 12));
-            log.Add(ZaznamLogu(17800, 0x03, 10, 4000));
-            log.Add(ZaznamLogu(61000, 0x04, 65, 65.5));
-            log.Add(ZaznamLogu(90500, 0x05, -1, -250.75));
+            log.Add(ZaznamLogu(5400, 0x03, 0, 12));
+            log.Add(ZaznamLogu(17800, 0x04, 11, 4000));
+            log.Add(ZaznamLogu(30000, 0x05, 116, 0));
+            log.Add(ZaznamLogu(61000, 0x09, 65, 65.5));
             log.Add(ZaznamLogu(0, 0xFF, 0, 0));
             while (log.Count < PocetZaznamuLogu)
                 log.Add(ZaznamLogu(0, 0x00, 0, 0));
@@ -178,7 +178,7 @@ namespace DeskaStandIn
                     if (cislo >= PocetSlotu)
                         return Protokol.Chyba(adresa, prikaz, Protokol.ChybaNeniRegistr);
                     if (data.Length != 5)
-                        return Protokol.Chyba(adresa, prikaz, Protokol.ChybaHodnota);
+                        return Protokol.Chyba(adresa, prikaz, Protokol.ChybaDelka);
                     sloty[cislo] = data;
                     return Protokol.Odpoved(adresa, prikaz, 0x00);
 
@@ -199,9 +199,10 @@ namespace DeskaStandIn
                 return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaNeniRegistr);
             if (r.JenCteni)
                 return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaJenCteni);
-            object hodnota = r.Dekoduj(data);
-            if (hodnota == null)
-                return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaHodnota);
+            object hodnota;
+            byte chyba = r.Dekoduj(data, out hodnota);
+            if (chyba != 0)
+                return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, chyba);
 
             switch (r.Jmeno)
             {
@@ -211,7 +212,7 @@ namespace DeskaStandIn
                     if (!registry.TryGetValue((ushort)hodnota, out ulozit))
                         return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaNeniRegistr);
                     if ((ulozit.Atributy & Registr.E) == 0)
-                        return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaNelzeEEPROM);
+                        return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaEEPROM);
                     eeprom[ulozit.Index] = ulozit.Hodnota;
                     Console.Error.WriteLine("EEPROM: {0} = {1}", ulozit.Jmeno, ulozit.Hodnota);
                     break;

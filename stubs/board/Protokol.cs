@@ -21,7 +21,8 @@ namespace DeskaStandIn
         public const byte ChybaNeniRegistr = 0x02;
         public const byte ChybaHodnota = 0x03;
         public const byte ChybaJenCteni = 0x04;
-        public const byte ChybaNelzeEEPROM = 0x05;
+        public const byte ChybaDelka = 0x05;
+        public const byte ChybaEEPROM = 0x06;
 
         // The longest value a write carries (double, long, text of 8 bytes).
         const int MaxDelkaHodnoty = 8;

@@ -96,36 +96,41 @@ namespace DeskaStandIn
 
         /// <summary>
         /// A written value (big-endian, as the program's WriteRegister lays it out) to the register's
-        /// type; null when its length does not fit the type or a bool is neither 0xFF nor 0x00.
+        /// type. The refusal code when its length does not fit the type, or a bool is neither 0xFF nor
+        /// 0x00; 0 when it fits.
         /// </summary>
-        public object Dekoduj(byte[] data)
+        public byte Dekoduj(byte[] data, out object hodnota)
         {
+            hodnota = null;
             if (Typ == Text)
             {
                 if (data.Length < 1 || data.Length > 8)
-                    return null;
-                return Encoding.UTF8.GetString(data.Reverse().ToArray()).TrimEnd('\0');
+                    return Protokol.ChybaDelka;
+                hodnota = Encoding.UTF8.GetString(data.Reverse().ToArray()).TrimEnd('\0');
+                return 0;
             }
             if (data.Length != Delka(Typ))
-                return null;
+                return Protokol.ChybaDelka;
             byte[] b = data.Reverse().ToArray();
             switch (Typ)
             {
                 case Bool:
                     if (data[0] != 0xFF && data[0] != 0x00)
-                        return null;
-                    return data[0] == 0xFF;
-                case Byte: return data[0];
-                case SByte: return (sbyte)data[0];
-                case UShort: return BitConverter.ToUInt16(b, 0);
-                case Short: return BitConverter.ToInt16(b, 0);
-                case UInt: return BitConverter.ToUInt32(b, 0);
-                case Int: return BitConverter.ToInt32(b, 0);
-                case ULong: return BitConverter.ToUInt64(b, 0);
-                case Long: return BitConverter.ToInt64(b, 0);
-                case Float: return BitConverter.ToSingle(b, 0);
-                default: return BitConverter.ToDouble(b, 0);
+                        return Protokol.ChybaHodnota;
+                    hodnota = data[0] == 0xFF;
+                    break;
+                case Byte: hodnota = data[0]; break;
+                case SByte: hodnota = (sbyte)data[0]; break;
+                case UShort: hodnota = BitConverter.ToUInt16(b, 0); break;
+                case Short: hodnota = BitConverter.ToInt16(b, 0); break;
+                case UInt: hodnota = BitConverter.ToUInt32(b, 0); break;
+                case Int: hodnota = BitConverter.ToInt32(b, 0); break;
+                case ULong: hodnota = BitConverter.ToUInt64(b, 0); break;
+                case Long: hodnota = BitConverter.ToInt64(b, 0); break;
+                case Float: hodnota = BitConverter.ToSingle(b, 0); break;
+                default: hodnota = BitConverter.ToDouble(b, 0); break;
             }
+            return 0;
         }
 
         /// <summary>
