@@ -203,6 +203,8 @@ namespace DeskaStandIn
             byte chyba = r.Dekoduj(data, out hodnota);
             if (chyba != 0)
                 return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, chyba);
+            if (!VRozsahu(r.Jmeno, hodnota))
+                return Protokol.Chyba(adresa, Protokol.ZapisHodnotu, Protokol.ChybaHodnota);
 
             switch (r.Jmeno)
             {
@@ -246,6 +248,25 @@ namespace DeskaStandIn
             }
             r.Hodnota = hodnota;
             return Protokol.Odpoved(adresa, Protokol.ZapisHodnotu, 0x00);
+        }
+
+        /// <summary>
+        /// The speed settings take what the sequencer's SET_SPEED, ACCELERATION and DECELERATION
+        /// take: a speed up to Speed Limit either way, a ramp of 1000 to 15000.
+        /// </summary>
+        bool VRozsahu(string jmeno, object hodnota)
+        {
+            switch (jmeno)
+            {
+                case "Required Speed":
+                    return Math.Abs(Convert.ToDouble(hodnota)) <= Cti<double>("Speed Limit");
+                case "Speed Ramp Up":
+                case "Speed Ramp Down":
+                    double v = Convert.ToDouble(hodnota);
+                    return v >= 1000 && v <= 15000;
+                default:
+                    return true;
+            }
         }
 
         // Register values by name, for the simulation.
