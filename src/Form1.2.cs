@@ -227,10 +227,10 @@ namespace ElektrickePohony
 							}
 						}
 						// Progress counts only registers actually processed (x) against the
-						// initial count y, minus one so the bar stays below 100 until the final
-						// set.
+						// initial count y, minus one. Registers of the later groups push it past
+						// 100, so it is kept within the bar's range.
 						var progress = (((x * 100) / (y - 1)) - 1);
-						toolStripProgressBarPohon.Value = progress;
+						toolStripProgressBarPohon.Value = Math.Max(0, Math.Min(progress, 100));
 					}
 				}
 			}
