@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ElektrickePohony.Tests
+{
+    public class Form1Tests : IDisposable
+    {
+        // Texty zavřených MessageBoxů ve tvaru "titulek|zpráva"
+        private readonly List<string> zpravy = new List<string>();
+        private Timer hlidac;
+        private readonly List<string> soubory = new List<string>();
+        private Form1 form;
+
+        public void Dispose()
+        {
+            hlidac?.Dispose();
+            form?.Close();
+            form?.Dispose();
+            foreach (string soubor in soubory)
+                File.Delete(soubor);
+        }
+
+        private void Otevri(string soubor = null)
+        {
+            Config.Default["progKontrolaAktualizaci"] = false;
+            Config.Default["jazyk"] = true;
+            Config.Default["progPrepnutiPo"] = 0;
+            Config.Default["posledni_port"] = "";
+            Config.Default.Save();
+            // MessageBox blokuje test, hlídač jej zavře a zapamatuje si jeho text. Časovač patří
+            // vláknu, které jej spustí, proto vzniká až tady na vlákně testu.
+            hlidac = new Timer { Interval = 50 };
+            hlidac.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    zpravy.Add(f.Text + "|" + (text == null ? "" : (string)text.GetValue(f)));
+                    f.Close();
+                }
+            };
+            hlidac.Start();
+            // Form1_Load přidává "je" do statického slovníku, který jiný formulář už naplnil
+            g_Pohon.Pohon.Clear();
+            form = new Form1(soubor);
+            form.Show();
+            Application.DoEvents();
+        }
+
+        private T Prvek<T>(string jmeno) where T : Control
+        {
+            return (T)form.Controls.Find(jmeno, true).Single();
+        }
+
+        private ToolStripItem Polozka(string lista, string jmeno)
+        {
+            return Prvek<ToolStrip>(lista).Items[jmeno];
+        }
+
+        private string Soubor(string pripona, string obsah)
+        {
+            string cesta = Path.Combine(Path.GetTempPath(), "f1test_" + Guid.NewGuid().ToString("N") + pripona);
+            File.WriteAllText(cesta, obsah);
+            soubory.Add(cesta);
+            return cesta;
+        }
+
+        private string[] Prikazy(int pocet)
+        {
+            DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
+            return grid.Rows.Cast<DataGridViewRow>().Take(pocet).Select(r => r.Cells[1].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void ObjednaciKod_PotvrzeniVymazaniObnoveni()
+        {
+            Otevri();
+            ToolStripItem kod = Prvek<StatusStrip>("statusStripInfo").Items["toolStripStatusLabelKodPohonu"];
+            NumericUpDown zdvih = Prvek<NumericUpDown>("numericUpDownZdvih");
+
+            // bez uloženého kódu "poslední" jen hlásí chybu
+            Config.Default["pohon"] = "";
+            Prvek<Button>("buttonObjKodPosledni").PerformClick();
+            Assert.Equal("Chyba|Není zaznamenán žádný předchozí pohon.", zpravy.Single());
+
+            // pořadí: stoupání 05, typ 03, připojení 1, velikost 40, zdvih 0150, "00"
+            zdvih.Value = 150;
+            Prvek<Button>("buttonObjKod").PerformClick();
+            Assert.Equal("1E10503140015000", Config.Default.pohon);
+            Assert.Equal("Kód pohonu: 1E10503140015000", kod.Text);
+            Assert.Equal(1d, g_Pohon.Pohon["je"]);
+
+            Prvek<Button>("buttonObjKodVymazat").PerformClick();
+            Assert.Equal("Kód pohonu: nezadáno", kod.Text);
+            Assert.Equal(0d, g_Pohon.Pohon["je"]);
+
+            zdvih.Value = 0;
+            Prvek<Button>("buttonObjKodPosledni").PerformClick();
+            Assert.Equal("Kód pohonu: 1E10503140015000", kod.Text);
+            Assert.Equal(150, zdvih.Value);
+            Assert.Equal(150d, g_Pohon.Pohon["zdvih"]);
+            // obnovený výběr dá po potvrzení stejný kód
+            Prvek<Button>("buttonObjKod").PerformClick();
+            Assert.Equal("1E10503140015000", Config.Default.pohon);
+            Assert.Single(zpravy);
+        }
+
+        [Fact]
+        public void Sekvencer_VlozitPodVymazatVymazatPodKonec()
+        {
+            Otevri();
+            DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
+            Action<int, string> klik = (radek, tlacitko) =>
+            {
+                grid.CurrentCell = grid.Rows[radek].Cells[1];
+                Polozka("toolStripSekvencer", tlacitko).PerformClick();
+            };
+
+            Assert.Equal(200, grid.Rows.Count);
+            klik(2, "toolStripButtonKonec");
+            klik(3, "toolStripButtonKonec");
+            klik(4, "toolStripButtonKonec");
+            // vložení pod řádek 2 posune řádky 3 a 4 o jeden dolů
+            klik(2, "toolStripButtonVlozitRadekPod");
+            Assert.Equal(new[] { "NOP", "NOP", "END_OF_COMMAND", "NOP", "END_OF_COMMAND", "END_OF_COMMAND", "NOP" }, Prikazy(7));
+
+            klik(2, "toolStripButtonVymazat");
+            Assert.Equal(new[] { "NOP", "NOP", "NOP", "NOP", "END_OF_COMMAND", "END_OF_COMMAND", "NOP" }, Prikazy(7));
+
+            // řádek 4 zůstane, vše pod ním se vymaže
+            klik(4, "toolStripButtonVymazatPod");
+            Assert.Equal(new[] { "NOP", "NOP", "NOP", "NOP", "END_OF_COMMAND", "NOP", "NOP" }, Prikazy(7));
+            Assert.Equal(200, grid.Rows.Count);
+            Assert.Empty(zpravy);
+        }
+
+        [Fact]
+        public void Start_SouborEpseqSeNacteDoSekvenceru()
+        {
+            string cesta = Soubor(".epseq", "Program;Popis programu;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n1;WAIT_MS;250\n2;END_OF_COMMAND; \n");
+            Otevri(cesta);
+
+            Assert.Equal(3, Prvek<TabControl>("tabControlHlavni").SelectedIndex);
+            Assert.Equal("Program", Prvek<TextBox>("textBoxNazevProgramu").Text);
+            Assert.Equal("Popis programu", Prvek<TextBox>("textBoxPopisekProgramu").Text);
+            Assert.Equal(new[] { "SET_SPEED", "WAIT_MS", "END_OF_COMMAND", "NOP" }, Prikazy(4));
+            Assert.StartsWith("100", Prvek<DataGridView>("dataGridViewSekvencer").Rows[0].Cells[2].Value.ToString());
+            Assert.StartsWith("250", Prvek<DataGridView>("dataGridViewSekvencer").Rows[1].Cells[2].Value.ToString());
+            Assert.Empty(zpravy);
+        }
+
+        [Theory]
+        [InlineData(".txt", "0;SET_SPEED;100\n", "Chyba|Typ souboru není podporován tímto programem.")]
+        [InlineData(".epseq", "Program;;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n1;END_OF_COMMAND\n", "Chyba|Chyba při čtení ze souboru:")]
+        public void Start_SpatnySouborSeOhlasi(string pripona, string obsah, string zprava)
+        {
+            Otevri(Soubor(pripona, obsah));
+
+            Assert.StartsWith(zprava, zpravy.Single());
+            // nic z vadného souboru se do sekvenceru nedostane
+            Assert.All(Prikazy(200), p => Assert.Equal("NOP", p));
+        }
+    }
+}
