@@ -57,10 +57,10 @@ namespace ElektrickePohony
             kodPohonu = poho;
             toolStripStatusLabelKodPohonu.Text = bCZ ? "Kód pohonu: " + poho : "Order code of actuator: " + poho;
             toolStripStatusLabelKodPohonu.ForeColor = Color.Green;
-            comboBoxStoupani.SelectedItem = stoup.ToString();
-            comboBoxTypMotoru.SelectedItem = typ.ToString();
+            comboBoxStoupani.SelectedItem = stoup.ToString("00");
+            comboBoxTypMotoru.SelectedItem = typ.ToString("00");
             comboBoxPripojeniMotoru.SelectedItem = pripo.ToString();
-            comboBoxVelikost.SelectedItem = velik.ToString();
+            comboBoxVelikost.SelectedItem = velik.ToString("00");
             // The stroke is read back from the dictionary as a whole number, so the value parsed
             // from digits 10–13 goes into the control unchanged.
             numericUpDownZdvih.Value = (int)g_Pohon.Pohon["zdvih"];

@@ -8,58 +8,15 @@ using Xunit;
 
 namespace ElektrickePohony.Tests
 {
-    public class Form1Tests : IDisposable
+    public class Form1Tests : OknoTest
     {
-        // Texty zavřených MessageBoxů ve tvaru "titulek|zpráva"
-        private readonly List<string> zpravy = new List<string>();
-        private Timer hlidac;
         private readonly List<string> soubory = new List<string>();
-        private Form1 form;
 
-        public void Dispose()
+        public override void Dispose()
         {
-            hlidac?.Dispose();
-            form?.Close();
-            form?.Dispose();
+            base.Dispose();
             foreach (string soubor in soubory)
                 File.Delete(soubor);
-        }
-
-        private void Otevri(string soubor = null)
-        {
-            Config.Default["progKontrolaAktualizaci"] = false;
-            Config.Default["jazyk"] = true;
-            Config.Default["progPrepnutiPo"] = 0;
-            Config.Default["posledni_port"] = "";
-            Config.Default.Save();
-            // MessageBox blokuje test, hlídač jej zavře a zapamatuje si jeho text. Časovač patří
-            // vláknu, které jej spustí, proto vzniká až tady na vlákně testu.
-            hlidac = new Timer { Interval = 50 };
-            hlidac.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    zpravy.Add(f.Text + "|" + (text == null ? "" : (string)text.GetValue(f)));
-                    f.Close();
-                }
-            };
-            hlidac.Start();
-            // Form1_Load přidává "je" do statického slovníku, který jiný formulář už naplnil
-            g_Pohon.Pohon.Clear();
-            form = new Form1(soubor);
-            form.Show();
-            Application.DoEvents();
-        }
-
-        private T Prvek<T>(string jmeno) where T : Control
-        {
-            return (T)form.Controls.Find(jmeno, true).Single();
-        }
-
-        private ToolStripItem Polozka(string lista, string jmeno)
-        {
-            return Prvek<ToolStrip>(lista).Items[jmeno];
         }
 
         private string Soubor(string pripona, string obsah)

@@ -13,29 +13,20 @@ namespace ElektrickePohony.Tests
     /// <summary>
     /// Start programu a kontrola aktualizací proti náhradnímu serveru ze stubs/update.
     /// </summary>
-    public class StartTests
+    public class StartTests : OknoTest
     {
-        private static T Pole<T>(Form1 form, string jmeno)
-        {
-            return (T)typeof(Form1).GetField(jmeno, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
-        }
 
         [Fact]
         public void ProgramSeSpustiSeSestiZalozkamiANastavenim()
         {
-            Config.Default["progKontrolaAktualizaci"] = false;
-            using (Form1 form = new Form1(null))
-            {
-                form.Show();
-                Application.DoEvents();
+            Otevri();
 
-                TabControl zalozky = Pole<TabControl>(form, "tabControlHlavni");
-                Assert.Equal(6, zalozky.TabPages.Count);
-                Assert.NotNull(form.nastaveni);
-                // Zkratky z nastavení se doplní do popisků tlačítek sekvenceru
-                string zkratka = form.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable();
-                Assert.Contains("(" + zkratka + ")", Pole<ToolStripButton>(form, "toolStripButtonVlozitRadekPod").ToolTipText);
-            }
+            Assert.Equal(6, Prvek<TabControl>("tabControlHlavni").TabPages.Count);
+            Assert.NotNull(form.nastaveni);
+            // Zkratky z nastavení se doplní do popisků tlačítek sekvenceru
+            string zkratka = form.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable();
+            Assert.Contains("(" + zkratka + ")", Polozka("toolStripSekvencer", "toolStripButtonVlozitRadekPod").ToolTipText);
+            Assert.Empty(zpravy);
         }
 
         [Theory]
@@ -66,19 +57,13 @@ namespace ElektrickePohony.Tests
                     catch (SocketException) { Thread.Sleep(50); }
                 }
 
-                Config.Default["progKontrolaAktualizaci"] = true;
                 Config.Default["progUpozorneniAktualizace"] = false;
                 Config.Default["aktualizaceAdresa"] = "http://127.0.0.1:" + port + "/";
-                using (Form1 form = new Form1(null))
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Assert.Equal(novejsi, Pole<ToolStripStatusLabel>(form, "toolStripStatusLabelAktualizace").Available);
-                }
+                Otevri(null, true);
+                Assert.Equal(novejsi, Pole<ToolStripStatusLabel>("toolStripStatusLabelAktualizace").Available);
             }
             finally
             {
-                Config.Default["progKontrolaAktualizaci"] = false;
                 Config.Default["progUpozorneniAktualizace"] = true;
                 Config.Default["aktualizaceAdresa"] = "https://update.example/objekty/el/";
                 Config.Default.Save();
