@@ -34,6 +34,27 @@ namespace ElektrickePohony.Tests
             return Prvek<DataGridView>(grid).Rows.Cast<DataGridViewRow>().First(r => r.Cells[sloupec].Value.ToString() == text);
         }
 
+        // Načte registry z desky na záložce Registry
+        private void NactiRegistry()
+        {
+            Pripoj();
+            Zalozka(2);
+            Cekej(() => Pole<bool>("bRegistryNacteny"));
+        }
+
+        // Zápis rampy zrychlení přes dialog úpravy registru a zpětné čtení řádku z desky
+        private void UpravRampu(string hodnota)
+        {
+            Prvek<DataGridView>("dataGridViewRegistry").CurrentCell = Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[1];
+            priDialogu = d =>
+            {
+                d.Controls.OfType<TextBox>().First().Text = hodnota;
+                ((Button)d.Controls.Find("buttonOk", true).Single()).PerformClick();
+            };
+            Polozka("toolStrip1", "toolStripButton1").PerformClick();
+            Polozka("toolStrip1", "toolStripButton3").PerformClick();
+        }
+
         [Theory]
         [InlineData(1, "Pohon připojen na portu " + Port, 0)]
         [InlineData(2, "Pohon není připojen", 1)]
@@ -51,35 +72,58 @@ namespace ElektrickePohony.Tests
         public void Registry_NacteniUpravaZapisAOdmitnutyZapis()
         {
             Otevri();
-            Pripoj();
-            Zalozka(2);
-            Cekej(() => Pole<bool>("bRegistryNacteny"));
+            NactiRegistry();
 
             DataGridView grid = Prvek<DataGridView>("dataGridViewRegistry");
             Assert.Equal(46, grid.Rows.Count);
             Assert.Equal("0", Radek("dataGridViewRegistry", 1, "Temperature °C").Cells[3].Value);
             Assert.Equal(new object[] { "0", "0", "1", "0" }, Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells.Cast<DataGridViewCell>().Skip(3).Select(c => c.Value));
 
-            // Zápis přes dialog úpravy registru a zpětné čtení řádku z desky
-            Action<string> uprav = hodnota =>
-            {
-                grid.CurrentCell = Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[1];
-                priDialogu = d =>
-                {
-                    d.Controls.OfType<TextBox>().First().Text = hodnota;
-                    ((Button)d.Controls.Find("buttonOk", true).Single()).PerformClick();
-                };
-                Polozka("toolStrip1", "toolStripButton1").PerformClick();
-                Polozka("toolStrip1", "toolStripButton3").PerformClick();
-            };
-            uprav("2500");
+            UpravRampu("2500");
             Assert.Empty(zpravy);
             Assert.Equal("2500", Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[2].Value);
 
             // Deska rampu mimo 1000 až 15000 odmítne a hodnota na ní zůstane
-            uprav("50");
+            UpravRampu("50");
             Assert.Equal("Chyba|Chyba při komunikaci s deskou!", zpravy.Single());
             Assert.Equal("2500", Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[2].Value);
+        }
+
+        [Fact]
+        public void SouborRegistru_ExportSlouceniDoDeskyANahled()
+        {
+            string soubor = Path.Combine(Path.GetTempPath(), "deskatest_" + Guid.NewGuid().ToString("N") + ".epreg");
+            Otevri();
+            NactiRegistry();
+            try
+            {
+                priDialogu = d => VyplnSoubor(d, soubor);
+                Polozka("toolStrip1", "toolStripButtonExportRegisters").PerformClick();
+                string vSouboru = Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[2].Value.ToString();
+
+                // Změněnou hodnotu vrátí sloučení ze souboru, rozdílný zapisovatelný registr je předvolen
+                UpravRampu(vSouboru == "3000" ? "4000" : "3000");
+                priDialogu = d =>
+                {
+                    if (d is RegistryMerge)
+                        ((Button)d.Controls.Find("buttonOk", true).Single()).PerformClick();
+                    else
+                        VyplnSoubor(d, soubor);
+                };
+                Polozka("toolStrip1", "toolStripButtonImportRegisters").PerformClick();
+                Polozka("toolStrip1", "toolStripButton3").PerformClick();
+                Assert.Equal(vSouboru, Radek("dataGridViewRegistry", 1, "Speed Ramp Up").Cells[2].Value);
+
+                Prvek<TabControl>("tabControlRegisters").SelectedIndex = 1;
+                priDialogu = d => VyplnSoubor(d, soubor);
+                Polozka("toolStrip2", "toolStripButtonImportRegistersPreview").PerformClick();
+                Assert.Equal(46, Prvek<DataGridView>("dataGridViewRegistryPreview").Rows.Count);
+                Assert.Empty(zpravy);
+            }
+            finally
+            {
+                File.Delete(soubor);
+            }
         }
 
         [Fact]
@@ -147,7 +191,7 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
-        public void Log_NactiZDesky()
+        public void Log_NactiZDeskyExportAImportDoNahledu()
         {
             Otevri();
             Pripoj();
@@ -157,6 +201,24 @@ namespace ElektrickePohony.Tests
 
             Assert.Equal(new Utils().LogKodNaText(1), grid.Rows[0].Cells[1].Value);
             Assert.EndsWith("ms", grid.Rows[0].Cells[0].Value.ToString());
+
+            // Export do .eplog a jeho import do náhledu
+            string soubor = Path.Combine(Path.GetTempPath(), "deskatest_" + Guid.NewGuid().ToString("N") + ".eplog");
+            priDialogu = d => VyplnSoubor(d, soubor);
+            try
+            {
+                Polozka("toolStrip4", "toolStripButtonLogExport").PerformClick();
+                Prvek<TabControl>("tabControlLog").SelectedIndex = 1;
+                Polozka("toolStrip5", "toolStripButtonLogPreviewImport").PerformClick();
+            }
+            finally
+            {
+                File.Delete(soubor);
+            }
+            DataGridView nahled = Prvek<DataGridView>("dataGridViewLogPreview");
+            Assert.Equal(5, nahled.Rows.Count);
+            Assert.Equal(grid.Rows[4].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()), nahled.Rows[4].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Assert.Empty(zpravy);
         }
 
         [Fact]

@@ -50,6 +50,8 @@ namespace ElektrickePohony.Tests
             hlidac = new System.Windows.Forms.Timer { Interval = 50 };
             hlidac.Tick += (s, e) =>
             {
+                // Souborové dialogy se otevírají znovu týmž oknem
+                obslouzene.RemoveWhere(f => !f.Visible);
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
                 {
                     if (f.GetType().Name.Contains("MessageBox"))
@@ -88,6 +90,15 @@ namespace ElektrickePohony.Tests
         protected T Pole<T>(string jmeno)
         {
             return (T)typeof(Form1).GetField(jmeno, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        // Do souborového dialogu napíše cestu a potvrdí jej, jako uživatel
+        protected static void VyplnSoubor(Form dialog, string cesta)
+        {
+            Func<Control, IEnumerable<Control>> prvky = null;
+            prvky = rodic => rodic.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(prvky(c)));
+            prvky(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = cesta;
+            ((Button)dialog.AcceptButton).PerformClick();
         }
 
         // Nechá běžet smyčku zpráv, dokud podmínka neplatí, nejdéle dvacet sekund
