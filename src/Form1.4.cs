@@ -109,8 +109,7 @@ namespace ElektrickePohony
             if (write)
             {
                 // The value bytes are sent in reverse array order, so data[0] goes last. A 4-byte
-                // array {a,b,c,d} travels as d,c,b,a. Lengths other than 1, 2, 4 and 8 send
-                // nothing.
+                // array {a,b,c,d} travels as d,c,b,a. Other lengths (text) go out reversed too.
                 switch (data.Count())
                 {
                     case 1:
@@ -126,6 +125,7 @@ namespace ElektrickePohony
                         deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low, data[7], data[6], data[5], data[4], data[3], data[2], data[1], data[0] }, false);
                         break;
                     default:
+                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low }.Concat(data.Reverse()).ToArray(), false);
                         break;
                 }
 
