@@ -48,8 +48,11 @@ namespace ElektrickePohony
                 bool zapisovatelny = deska.Atributy[0] != 1 && deska.Atributy[1] != 1;
                 bool eeprom = deska.Atributy[2] == 1;
                 bool rozdil = deska.Hodnota != soubor.Hodnota;
-                // A differing value of a writable register is ticked for writing in advance.
-                int i = dataGridViewRegistry.Rows.Add(soubor.Index, deska.Jmeno, deska.Hodnota, soubor.Hodnota, zapisovatelny && rozdil, false);
+                // Flag 3 = a write starts an action (Save Data, Sequencer Mode, inputs ...).
+                bool akce = deska.Atributy[3] == 1;
+                // A differing value of a writable register is ticked for writing in advance, unless
+                // writing it starts an action.
+                int i = dataGridViewRegistry.Rows.Add(soubor.Index, deska.Jmeno, deska.Hodnota, soubor.Hodnota, zapisovatelny && rozdil && !akce, false);
                 DataGridViewRow radek = dataGridViewRegistry.Rows[i];
                 radek.Tag = soubor.Index;
                 if (rozdil)
