@@ -480,7 +480,7 @@ namespace ElektrickePohony
                         comboBoxPortDesky.SelectedIndex = comboBoxPortDesky.Items.IndexOf(Config.Default.posledni_port);
 
                         //otevřít port
-                        buttonDeskaPripojit.PerformClick();
+                        buttonDeskaPripojit_Click(this, EventArgs.Empty);
                     }
                 }
             }
