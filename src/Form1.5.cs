@@ -310,6 +310,7 @@ namespace ElektrickePohony
                         dataGridViewLog.Rows.Add(new object[] { casMs.ToString() + "ms", popis, hodnotaCislo, parametrCislo });
                     }
                 }
+                toolStripProgressBarPohon.Value = 100;
                 StatusNeaktivni(bCZ ? "Načítám log" : "Loading log");
             }));
         }
