@@ -285,10 +285,12 @@ namespace ElektrickePohony
                 // Pokud se zrusi zadavani keybindu
                 if (e.KeyCode == Keys.Escape)
                 {
-                    // Escape cancels without saving, and the button keeps the text it had before
-                    // capture started.
+                    // Escape cancels without saving. The button shows the stored shortcut again
+                    // ("-" when empty), since the modifiers typed so far may have overwritten its text.
                     this.key = "";
                     this.cekaKeybind = false;
+                    string klic = this.GetKeyByControlName(this.buttonPosledniKeybind.Name);
+                    this.buttonPosledniKeybind.Text = Config.Default[klic].ToString().Split(';')[3] == "0" ? "-" : ((ZkratkaConfig)Config.Default[klic]).GetHumanReadable();
                     this.buttonPosledniKeybind.BackColor = Color.FromKnownColor(KnownColor.Control);
                     this.buttonPosledniKeybind = null;
                 }
