@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -26,7 +27,35 @@ namespace ElektrickePohony.Tests
             // Zkratky z nastavení se doplní do popisků tlačítek sekvenceru
             string zkratka = form.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable();
             Assert.Contains("(" + zkratka + ")", Polozka("toolStripSekvencer", "toolStripButtonVlozitRadekPod").ToolTipText);
+            Assert.Equal("Verze: 1.4.0.0", Polozka("statusStripInfo", "toolStripStatusLabelVerze").Text);
             Assert.Empty(zpravy);
+        }
+
+        [Fact]
+        public void OProgramuUkazeVerziZeSestavy()
+        {
+            Otevri();
+            string verze = null;
+            priDialogu = d =>
+            {
+                verze = d.Controls.Find("labelVersion", true).Single().Text;
+                d.Close();
+            };
+            Prvek<Button>("button1").PerformClick();
+
+            Assert.Equal("Verze 1.4.0.0", verze);
+        }
+
+        [Fact]
+        public void ZmenaJazykaSeBezRestartuVrati()
+        {
+            // Restart by ukončil testovací proces, proto se dotaz odmítne
+            Otevri();
+            Prvek<RadioButton>("radioButtonJazykAnglicky").Checked = true;
+
+            Assert.StartsWith("Info|Změna jazyku vyžaduje restart programu.", zpravy.Single());
+            Assert.True(Prvek<RadioButton>("radioButtonJazykCesky").Checked);
+            Assert.True(Config.Default.jazyk);
         }
 
         [Theory]
