@@ -60,8 +60,7 @@ namespace ElektrickePohony.Tests
                 titulky.Add(modalni.Text);
                 if (cesta != null && titulky.Count == 1)
                 {
-                    Prvky(modalni).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = cesta;
-                    ((Button)modalni.AcceptButton).PerformClick();
+                    OknoTest.VyplnSoubor(modalni, cesta);
                 }
                 else
                 {
@@ -78,11 +77,6 @@ namespace ElektrickePohony.Tests
                 casovac.Dispose();
             }
             return titulky;
-        }
-
-        private static IEnumerable<Control> Prvky(Control rodic)
-        {
-            return rodic.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Prvky(c)));
         }
 
         [Fact]

@@ -93,7 +93,7 @@ namespace ElektrickePohony.Tests
         }
 
         // Do souborového dialogu napíše cestu a potvrdí jej, jako uživatel
-        protected static void VyplnSoubor(Form dialog, string cesta)
+        internal static void VyplnSoubor(Form dialog, string cesta)
         {
             Func<Control, IEnumerable<Control>> prvky = null;
             prvky = rodic => rodic.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(prvky(c)));
