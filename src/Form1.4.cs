@@ -232,15 +232,15 @@ namespace ElektrickePohony
                 }
                 if (MessageBox.Show(bCZ ? "Všech 200 řádků je plných, na řádku " + prazdny + " byl nalezen NOP.\nChcete jej odstranit a posunout příkazy?" : "All 200 rows are full! A NOP was found on row " + prazdny + ".\nDo you want to remove it and möve the commands?", bCZ ? "Upozornění" : "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    // This loop shifts rows one place down, starting at the found NOP and working
-                    // back toward the current row. With the current row at 5 and the NOP at 8,
-                    // rows 8, 7 and 6 are copied to 9, 8 and 7. The row below the current one then
-                    // becomes the new NOP.
-                    for (int i = prazdny; i >  dataGridViewSekvencer.CurrentCell.RowIndex; i--)
+                    // This loop shifts rows one place down into the found NOP, working back from it
+                    // toward the current row. With the current row at 5 and the NOP at 8, rows 7
+                    // and 6 are copied to 8 and 7, so the NOP goes. The row below the current one
+                    // then becomes the new NOP.
+                    for (int i = prazdny; i >  dataGridViewSekvencer.CurrentCell.RowIndex + 1; i--)
                     {
-                        SekvencerPrikazy[i + 1] = SekvencerPrikazy[i];
-                        dataGridViewSekvencer.Rows[i + 1].Cells[1].Value = dataGridViewSekvencer.Rows[i].Cells[1].Value;
-                        dataGridViewSekvencer.Rows[i + 1].Cells[2].Value = dataGridViewSekvencer.Rows[i].Cells[2].Value;
+                        SekvencerPrikazy[i] = SekvencerPrikazy[i - 1];
+                        dataGridViewSekvencer.Rows[i].Cells[1].Value = dataGridViewSekvencer.Rows[i - 1].Cells[1].Value;
+                        dataGridViewSekvencer.Rows[i].Cells[2].Value = dataGridViewSekvencer.Rows[i - 1].Cells[2].Value;
                     }
                     dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex + 1].Cells[1].Value = "NOP";
                     dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex + 1].Cells[2].Value = "";
@@ -260,11 +260,11 @@ namespace ElektrickePohony
                     MessageBox.Show(bCZ ? "Není kam vložit řádek!" : "There is no space for a row insertion", bCZ ? "Upozornění" : "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                for (int i = prazdny;  i >  dataGridViewSekvencer.CurrentCell.RowIndex; i--)
+                for (int i = prazdny;  i >  dataGridViewSekvencer.CurrentCell.RowIndex + 1; i--)
                 {
-                    SekvencerPrikazy[i + 1] = SekvencerPrikazy[i];
-                    dataGridViewSekvencer.Rows[i + 1].Cells[1].Value = dataGridViewSekvencer.Rows[i].Cells[1].Value;
-                    dataGridViewSekvencer.Rows[i + 1].Cells[2].Value = dataGridViewSekvencer.Rows[i].Cells[2].Value;
+                    SekvencerPrikazy[i] = SekvencerPrikazy[i - 1];
+                    dataGridViewSekvencer.Rows[i].Cells[1].Value = dataGridViewSekvencer.Rows[i - 1].Cells[1].Value;
+                    dataGridViewSekvencer.Rows[i].Cells[2].Value = dataGridViewSekvencer.Rows[i - 1].Cells[2].Value;
                 }
                 dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex + 1].Cells[1].Value = "NOP";
                 dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex + 1].Cells[2].Value = "";

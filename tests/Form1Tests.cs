@@ -97,6 +97,20 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
+        public void Sekvencer_VlozitPodPosuneRadkyAzKVolnemuNOP()
+        {
+            Otevri(Soubor(".epseq", "Program;;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n1;WAIT_MS;250\n2;SET_COUNTER;1\n3;NOP; \n4;ADD_COUNTER;1\n5;SET_MEMORY;1\n"));
+            DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Polozka("toolStripSekvencer", "toolStripButtonVlozitRadekPod").PerformClick();
+
+            // řádky 1 a 2 se posunou do volného NOP na řádku 3, řádky pod ním zůstanou
+            Assert.Equal(new[] { "SET_SPEED", "NOP", "WAIT_MS", "SET_COUNTER", "ADD_COUNTER", "SET_MEMORY", "NOP" }, Prikazy(7));
+            Assert.Equal("ADD_COUNTER", Pole<Dictionary<int, Prikaz>>("SekvencerPrikazy")[4].GetCmdName());
+            Assert.Empty(zpravy);
+        }
+
+        [Fact]
         public void Start_SouborEpseqSeNacteDoSekvenceru()
         {
             string cesta = Soubor(".epseq", "Program;Popis programu;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n1;WAIT_MS;250\n2;END_OF_COMMAND; \n");
