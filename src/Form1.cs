@@ -431,6 +431,7 @@ namespace ElektrickePohony
             if (e.Error != null)
             {
                 MessageBox.Show(bCZ ? "Nepodařilo se stáhnou novou verzi.\nProsím zkontrolujte Vaše připojení k internetu." : "Failed to download the new version.\nPlease check your internet connection.", bCZ ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Enabled = true;
                 return;
             }
             Process.Start(cestaProgram);

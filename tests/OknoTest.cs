@@ -58,7 +58,8 @@ namespace ElektrickePohony.Tests
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         zpravy.Add(f.Text + "|" + (text == null ? "" : (string)text.GetValue(f)));
-                        Button ano = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                        // Mono nastaví výsledek až kliknutím, tlačítko Ano pozná jen podle textu
+                        Button ano = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
                         if (odpovedAno && ano != null)
                             ano.PerformClick();
                         else

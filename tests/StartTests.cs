@@ -72,32 +72,65 @@ namespace ElektrickePohony.Tests
                 File.WriteAllText(Path.Combine(slozka, "verze.txt"), FileVersionInfo.GetVersionInfo(typeof(Form1).Assembly.Location).ProductVersion);
             }
 
+            Process server = SpustServer(slozka);
+            try
+            {
+                Config.Default["progUpozorneniAktualizace"] = false;
+                Otevri(null, true);
+                Assert.Equal(novejsi, Pole<ToolStripStatusLabel>("toolStripStatusLabelAktualizace").Available);
+            }
+            finally
+            {
+                ZastavServer(server);
+            }
+        }
+
+        [Fact]
+        public void NepovedeneStazeniAktualizaceOknoZnovuPovoli()
+        {
+            // Server nabízí novější verzi, ale instalátor na něm chybí
+            string slozka = Path.Combine(Path.GetTempPath(), "ep_aktualizace_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slozka);
+            File.WriteAllText(Path.Combine(slozka, "verze.txt"), "9.9.9.9");
+            Process server = SpustServer(slozka);
+            try
+            {
+                Config.Default["progUpozorneniAktualizace"] = true;
+                odpovedAno = true;
+                Otevri(null, true);
+                Cekej(() => zpravy.Any(z => z.StartsWith("Chyba|Nepodařilo se stáhnou novou verzi.")));
+                Assert.True(form.Enabled);
+            }
+            finally
+            {
+                ZastavServer(server);
+            }
+        }
+
+        // Náhradní server aktualizací nad složkou; nastavení na něj ukazuje
+        private Process SpustServer(string slozka)
+        {
             TcpListener volny = new TcpListener(IPAddress.Loopback, 0);
             volny.Start();
             int port = ((IPEndPoint)volny.LocalEndpoint).Port;
             volny.Stop();
 
             Process server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory \"" + slozka + "\"") { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-            try
+            for (int i = 0; i < 100; i++)
             {
-                for (int i = 0; i < 100; i++)
-                {
-                    try { new TcpClient("127.0.0.1", port).Close(); break; }
-                    catch (SocketException) { Thread.Sleep(50); }
-                }
+                try { new TcpClient("127.0.0.1", port).Close(); break; }
+                catch (SocketException) { Thread.Sleep(50); }
+            }
+            Config.Default["aktualizaceAdresa"] = "http://127.0.0.1:" + port + "/";
+            return server;
+        }
 
-                Config.Default["progUpozorneniAktualizace"] = false;
-                Config.Default["aktualizaceAdresa"] = "http://127.0.0.1:" + port + "/";
-                Otevri(null, true);
-                Assert.Equal(novejsi, Pole<ToolStripStatusLabel>("toolStripStatusLabelAktualizace").Available);
-            }
-            finally
-            {
-                Config.Default["progUpozorneniAktualizace"] = true;
-                Config.Default["aktualizaceAdresa"] = "https://update.example/objekty/el/";
-                Config.Default.Save();
-                server.Kill();
-            }
+        private void ZastavServer(Process server)
+        {
+            Config.Default["progUpozorneniAktualizace"] = true;
+            Config.Default["aktualizaceAdresa"] = "https://update.example/objekty/el/";
+            Config.Default.Save();
+            server.Kill();
         }
     }
 }
