@@ -79,7 +79,8 @@ namespace ElektrickePohony
             this.form1 = rodic;
 
             // Mono DataReceived nevyvolává, proto tam příchozí bajty hlídá vlastní vlákno. Skončí
-            // spolu s portem, který si drží, i když Dekonstruktor pole port vynuluje.
+            // spolu s portem, který si drží, i když Dekonstruktor pole port vynuluje, nebo když
+            // čtení z portu selže (deska odpojena), aby se smyčka netočila naprázdno.
             if (Type.GetType("Mono.Runtime") != null)
             {
                 SerialPort hlidanyPort = port;
@@ -87,9 +88,18 @@ namespace ElektrickePohony
                 {
                     while (hlidanyPort.IsOpen)
                     {
+                        int pocetBajtu;
                         try
                         {
-                            if (hlidanyPort.BytesToRead > 0)
+                            pocetBajtu = hlidanyPort.BytesToRead;
+                        }
+                        catch (Exception)
+                        {
+                            break;
+                        }
+                        try
+                        {
+                            if (pocetBajtu > 0)
                             {
                                 // Krátké čekání, aby se celá odpověď přečetla najednou
                                 Thread.Sleep(5);
