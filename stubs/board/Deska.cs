@@ -192,6 +192,15 @@ namespace DeskaStandIn
             }
         }
 
+        /// <summary>The value length of a write to the register by its type; 0 for text or no register.</summary>
+        public int DelkaHodnoty(int index)
+        {
+            Registr r;
+            if (!registry.TryGetValue(index, out r) || r.Typ == Registr.Text)
+                return 0;
+            return Registr.Delka(r.Typ);
+        }
+
         byte[] Zapis(int index, byte[] data)
         {
             Registr r;

@@ -62,8 +62,9 @@ namespace DeskaStandIn
                 }
                 else
                 {
-                    // Silence: what is left is one frame if its CRC says so (an unknown command),
-                    // otherwise noise is dropped byte by byte until a frame starts.
+                    // Silence: what is left is one frame if its CRC says so (an unknown command, or
+                    // a write whose length the register's type does not give), otherwise noise is
+                    // dropped byte by byte until a frame starts.
                     while (ramec.Count > 0)
                     {
                         if (ramec.Count >= 4 && Protokol.CrcSedi(ramec, ramec.Count))
@@ -89,7 +90,7 @@ namespace DeskaStandIn
         {
             while (ramec.Count >= 2)
             {
-                int delka = Protokol.DelkaRamce(ramec);
+                int delka = Protokol.DelkaRamce(ramec, deska.DelkaHodnoty);
                 if (delka == 0)
                     return;
                 if (delka < 0)

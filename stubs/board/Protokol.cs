@@ -1,5 +1,6 @@
 // Stand-in for the actuator's control board, for the tests and for trying the program here: the frame
 // layer of the board's protocol (shared/PROTOCOL.md) - CRC, frame lengths, reply and refusal frames.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -23,9 +24,6 @@ namespace DeskaStandIn
         public const byte ChybaJenCteni = 0x04;
         public const byte ChybaDelka = 0x05;
         public const byte ChybaEEPROM = 0x06;
-
-        // The longest value a write carries (double, long, text of 8 bytes).
-        const int MaxDelkaHodnoty = 8;
 
         /// <summary>
         /// CRC-16 as Modbus uses it (start 0xFFFF, reflected polynomial 0xA001) over the first
@@ -60,8 +58,10 @@ namespace DeskaStandIn
         /// <summary>
         /// Length of the complete frame at the start of the buffer; 0 while more bytes are needed
         /// (or the length is known only from the silence after it), -1 when the start is no frame.
+        /// delkaHodnoty gives the value length of a write to a register by its type, 0 when only the
+        /// silence tells it (text, or no register at that index).
         /// </summary>
-        public static int DelkaRamce(List<byte> ramec)
+        public static int DelkaRamce(List<byte> ramec, Func<int, int> delkaHodnoty)
         {
             int delka;
             switch (ramec[1])
@@ -79,13 +79,15 @@ namespace DeskaStandIn
                     delka = 11;
                     break;
                 case ZapisHodnotu:
-                    // The value's length is known only from the CRC: 1 to 8 bytes.
-                    for (int n = 1; n <= MaxDelkaHodnoty; n++)
-                    {
-                        if (CrcSedi(ramec, 6 + n))
-                            return 6 + n;
-                    }
-                    return ramec.Count >= 6 + MaxDelkaHodnoty ? -1 : 0;
+                    // ... index high, index low, the value (as long as the register's type), crc, crc
+                    if (ramec.Count < 4)
+                        return 0;
+                    // A write whose value does not fit the type is taken whole at the silence and
+                    // refused (0x05).
+                    int n = delkaHodnoty((ramec[2] << 8) | ramec[3]);
+                    if (n == 0 || ramec.Count < 6 + n || !CrcSedi(ramec, 6 + n))
+                        return 0;
+                    return 6 + n;
                 default:
                     return 0;
             }
