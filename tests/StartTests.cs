@@ -66,11 +66,7 @@ namespace ElektrickePohony.Tests
             // Novější verzi nabízí složka stubs/update, stejnou verzi dočasná složka
             string slozka = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/update"));
             if (!novejsi)
-            {
-                slozka = Path.Combine(Path.GetTempPath(), "ep_aktualizace_" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(slozka);
-                File.WriteAllText(Path.Combine(slozka, "verze.txt"), FileVersionInfo.GetVersionInfo(typeof(Form1).Assembly.Location).ProductVersion);
-            }
+                slozka = SlozkaSVerzi(FileVersionInfo.GetVersionInfo(typeof(Form1).Assembly.Location).ProductVersion);
 
             Process server = SpustServer(slozka);
             try
@@ -89,10 +85,7 @@ namespace ElektrickePohony.Tests
         public void NepovedeneStazeniAktualizaceOknoZnovuPovoli()
         {
             // Server nabízí novější verzi, ale instalátor na něm chybí
-            string slozka = Path.Combine(Path.GetTempPath(), "ep_aktualizace_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(slozka);
-            File.WriteAllText(Path.Combine(slozka, "verze.txt"), "9.9.9.9");
-            Process server = SpustServer(slozka);
+            Process server = SpustServer(SlozkaSVerzi("9.9.9.9"));
             try
             {
                 Config.Default["progUpozorneniAktualizace"] = true;
@@ -105,6 +98,15 @@ namespace ElektrickePohony.Tests
             {
                 ZastavServer(server);
             }
+        }
+
+        // Dočasná složka serveru, která nabízí jen verze.txt
+        private static string SlozkaSVerzi(string verze)
+        {
+            string slozka = Path.Combine(Path.GetTempPath(), "ep_aktualizace_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(slozka);
+            File.WriteAllText(Path.Combine(slozka, "verze.txt"), verze);
+            return slozka;
         }
 
         // Náhradní server aktualizací nad složkou; nastavení na něj ukazuje
