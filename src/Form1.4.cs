@@ -221,10 +221,11 @@ namespace ElektrickePohony
         private void toolStripButtonVlozitRadekPod_Click(object sender, EventArgs e)
         {
             // Row 199 is the last of the fixed 200 rows. When it holds a real command, an insert
-            // would push that command out, so a NOP elsewhere must be removed to make room.
+            // would push that command out, so a NOP below the current row must be removed to make
+            // room, because only rows beneath it are shifted.
             if (SekvencerPrikazy[199].GetCmdName() != "NOP")
             {
-                int prazdny = prvniNOP();
+                int prazdny = prvniNOP(dataGridViewSekvencer.CurrentCell.RowIndex);
                 if (prazdny == -1)
                 {
                     MessageBox.Show(bCZ ? "Všech 200 řádků je plných!" : "All 200 rows are full!", bCZ ? "Upozornění" : "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);

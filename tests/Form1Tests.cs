@@ -111,6 +111,24 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
+        public void Sekvencer_VlozitPodPlnyProgramBezNOPPodRadkemNicNeprepise()
+        {
+            // všech 200 řádků jsou příkazy, jen řádek 2 nad aktuálním řádkem 5 je NOP
+            string obsah = "Program;;5|3.6666667461395264|100|4027.699951171875\n";
+            for (int i = 0; i < 200; i++)
+                obsah += i + (i == 2 ? ";NOP; \n" : ";WAIT_MS;" + i + "\n");
+            Otevri(Soubor(".epseq", obsah));
+            DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
+            string[] pred = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ";" + r.Cells[2].Value).ToArray();
+            odpovedAno = true;
+            grid.CurrentCell = grid.Rows[5].Cells[1];
+            Polozka("toolStripSekvencer", "toolStripButtonVlozitRadekPod").PerformClick();
+
+            Assert.Equal("Upozornění|Všech 200 řádků je plných!", zpravy.Single());
+            Assert.Equal(pred, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ";" + r.Cells[2].Value).ToArray());
+        }
+
+        [Fact]
         public void Start_SouborEpseqSeNacteDoSekvenceru()
         {
             string cesta = Soubor(".epseq", "Program;Popis programu;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n1;WAIT_MS;250\n2;END_OF_COMMAND; \n");
