@@ -119,13 +119,14 @@ namespace ElektrickePohony.Tests
                 obsah += i + (i == 2 ? ";NOP; \n" : ";WAIT_MS;" + i + "\n");
             Otevri(Soubor(".epseq", obsah));
             DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
-            string[] pred = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ";" + r.Cells[2].Value).ToArray();
+            Func<string[]> radky = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ";" + r.Cells[2].Value).ToArray();
+            string[] pred = radky();
             odpovedAno = true;
             grid.CurrentCell = grid.Rows[5].Cells[1];
             Polozka("toolStripSekvencer", "toolStripButtonVlozitRadekPod").PerformClick();
 
             Assert.Equal("Upozornění|Všech 200 řádků je plných!", zpravy.Single());
-            Assert.Equal(pred, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ";" + r.Cells[2].Value).ToArray());
+            Assert.Equal(pred, radky());
         }
 
         [Fact]
