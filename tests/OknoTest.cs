@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -99,6 +100,9 @@ namespace ElektrickePohony.Tests
             Func<Control, IEnumerable<Control>> prvky = null;
             prvky = rodic => rodic.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(prvky(c)));
             prvky(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = cesta;
+            // Dialog Mona se otevře v poslední složce, a když už není, na Ploše; jméno potvrdí jen tehdy,
+            // když jeho složka existuje (na Windows Plocha vždy je), jinak ukáže chybu a test by stál
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             ((Button)dialog.AcceptButton).PerformClick();
         }
 
