@@ -413,19 +413,22 @@ namespace ElektrickePohony
 
         private void buttonObjKod_Click(object sender, EventArgs e)
         {
-            // The actuator data is rebuilt from scratch. "je" = 1 marks that an order code exists,
-            // and the conversion and export code check that flag.
+            // The actuator data is rebuilt from scratch. "je" = 1 marks that an order code with
+            // known conversion factors exists, and the conversion and export code check that flag.
             g_Pohon.Pohon.Clear();
             g_Pohon.Pohon["je"] = 1;
             g_Pohon.Pohon.Add("stoupani", Convert.ToDouble(comboBoxStoupani.Text));
             int typ = Int32.Parse(comboBoxTypMotoru.Text);
-            // Only motor type 3 adds the "typ" and "pulzu" factors.
+            // Only motor type 3 adds the "typ" and "pulzu" factors. Any other type has none, so
+            // its values are not converted ("je" = 0).
             if (typ == 3)
             {
                 g_Pohon.Pohon.Add("typ", 3.6666667461395264);
                 g_Pohon.Pohon.Add("pulzu", 4027.699951171875);
                 
             }
+            else
+                g_Pohon.Pohon["je"] = 0;
             // The stroke is padded to four digits, so 50 becomes "0050". The same text goes into
             // the order code and, parsed back, into "zdvih".
             string zdvih = String.Format("{0:0000}", numericUpDownZdvih.Value);

@@ -47,12 +47,14 @@ namespace ElektrickePohony
             g_Pohon.Pohon["je"] = 1.0;
             g_Pohon.Pohon.Add("stoupani", Convert.ToDouble(stoup));
             // "typ" and "pulzu" are added only when the motor type is 3. For any other type these
-            // keys are absent from the dictionary.
+            // keys are absent from the dictionary, so "je" goes back to 0 and nothing is converted.
             if (typ == 3)
             {
                 g_Pohon.Pohon.Add("typ", 11f / 3f);
                 g_Pohon.Pohon.Add("pulzu", 4027.7f);
             }
+            else
+                g_Pohon.Pohon["je"] = 0;
             g_Pohon.Pohon.Add("zdvih", Convert.ToDouble(zdvih));
             kodPohonu = poho;
             toolStripStatusLabelKodPohonu.Text = bCZ ? "Kód pohonu: " + poho : "Order code of actuator: " + poho;

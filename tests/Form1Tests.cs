@@ -68,6 +68,28 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
+        public void ObjednaciKod_TypMotoruBezPrevoduExportImport()
+        {
+            // uložený kód s typem motoru 05, pro který program nezná převod na mm
+            Otevri();
+            Config.Default["pohon"] = "1E10505140015000";
+            Prvek<Button>("buttonObjKodPosledni").PerformClick();
+            Prvek<TabControl>("tabControlHlavni").SelectedIndex = 3;
+            string export = Soubor(".epseq", "");
+            File.Delete(export);
+            priDialogu = d => VyplnSoubor(d, export);
+            Prvek<Button>("buttonExportSoubor").PerformClick();
+            Assert.Equal(";; ", File.ReadLines(export).First());
+
+            // soubor s pohonem se načte bez převodu
+            string import = Soubor(".epseq", "Program;;5|3.6666667461395264|100|4027.699951171875\n0;SET_SPEED;100\n");
+            priDialogu = d => VyplnSoubor(d, import);
+            Prvek<Button>("buttonImportSoubor").PerformClick();
+            Assert.Equal("SET_SPEED", Prikazy(1)[0]);
+            Assert.Empty(zpravy);
+        }
+
+        [Fact]
         public void Sekvencer_VlozitPodVymazatVymazatPodKonec()
         {
             Otevri();
