@@ -316,7 +316,8 @@ namespace ElektrickePohony
         }
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            UpravaRegistru(dataGridViewRegistry.CurrentCell.RowIndex);
+            if (dataGridViewRegistry.CurrentCell != null)
+                UpravaRegistru(dataGridViewRegistry.CurrentCell.RowIndex);
         }
         private void dataGridViewRegistry_KeyDown(object sender, KeyEventArgs e)
         {
@@ -325,7 +326,8 @@ namespace ElektrickePohony
         {
             // The register is refreshed by its index from cell 0, together with its grid row, so
             // the result lands in the right row.
-            PrenactiHodnotuRegistru(dataGridViewRegistry.CurrentCell.RowIndex, int.Parse(dataGridViewRegistry.Rows[dataGridViewRegistry.CurrentCell.RowIndex].Cells[0].Value.ToString()));
+            if (dataGridViewRegistry.CurrentCell != null)
+                PrenactiHodnotuRegistru(dataGridViewRegistry.CurrentCell.RowIndex, int.Parse(dataGridViewRegistry.Rows[dataGridViewRegistry.CurrentCell.RowIndex].Cells[0].Value.ToString()));
         }
         private void toolStripStatusLabelAktualizace_Click(object sender, EventArgs e)
         {

@@ -127,8 +127,9 @@ namespace ElektrickePohony
 
             if (pressedKeys.ToString() == regUpravaKlavesnice1.ToString() || pressedKeys.ToString() == regUpravaKlavesnice2.ToString())
             {
-                // Needs a current cell in the grid.
-                this.UpravaRegistru(this.dataGridViewRegistry.CurrentCell.RowIndex);
+                // An empty grid has no current cell, and then there is nothing to edit.
+                if (this.dataGridViewRegistry.CurrentCell != null)
+                    this.UpravaRegistru(this.dataGridViewRegistry.CurrentCell.RowIndex);
             }
 
             if (pressedKeys.ToString() == regPrenacitHodnotyKlavesnice.ToString())
@@ -138,9 +139,10 @@ namespace ElektrickePohony
 
             if (pressedKeys.ToString() == regPrenacitRadkuKlavesnice.ToString())
             {
-                // The register number is parsed from the first cell of the current row. Parsing
-                // fails if that cell is empty or not an integer.
-                this.PrenactiHodnotuRegistru(this.dataGridViewRegistry.CurrentCell.RowIndex, int.Parse(this.dataGridViewRegistry.Rows[this.dataGridViewRegistry.CurrentCell.RowIndex].Cells[0].Value.ToString()));
+                // The register number is parsed from the first cell of the current row, which
+                // always holds the index; an empty grid has no current row.
+                if (this.dataGridViewRegistry.CurrentCell != null)
+                    this.PrenactiHodnotuRegistru(this.dataGridViewRegistry.CurrentCell.RowIndex, int.Parse(this.dataGridViewRegistry.Rows[this.dataGridViewRegistry.CurrentCell.RowIndex].Cells[0].Value.ToString()));
             }
         }
 
@@ -158,7 +160,8 @@ namespace ElektrickePohony
 
             if (pressedKeys.ToString() == regUpravaKlavesnice1.ToString() || pressedKeys.ToString() == regUpravaKlavesnice2.ToString())
             {
-                UpravaRegistruPreview(this.dataGridViewRegistryPreview.CurrentCell.RowIndex);
+                if (this.dataGridViewRegistryPreview.CurrentCell != null)
+                    UpravaRegistruPreview(this.dataGridViewRegistryPreview.CurrentCell.RowIndex);
             }
         }
 

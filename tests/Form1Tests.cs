@@ -90,6 +90,19 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
+        public void Registry_ZkratkyVPrazdneTabulce()
+        {
+            // bez desky ukáže záložka Registry prázdný náhled; tabulka desky je také prázdná
+            Otevri();
+            Prvek<TabControl>("tabControlHlavni").SelectedIndex = 2;
+            MethodInfo klavesa = typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            klavesa.Invoke(Prvek<DataGridView>("dataGridViewRegistryPreview"), new object[] { new PreviewKeyDownEventArgs(Keys.Enter) });
+            foreach (Keys k in new[] { Keys.Enter, Keys.F5 })
+                klavesa.Invoke(Prvek<DataGridView>("dataGridViewRegistry"), new object[] { new PreviewKeyDownEventArgs(k) });
+            Assert.Empty(zpravy);
+        }
+
+        [Fact]
         public void Sekvencer_VlozitPodVymazatVymazatPodKonec()
         {
             Otevri();
