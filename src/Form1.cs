@@ -379,6 +379,7 @@ namespace ElektrickePohony
 
                 Version verze = new Version(verzeProgramu);
                 Version verzeOn = new Version(verzeOnline.ReadToEnd());
+                verzeOnline.Close();
                 if (verze.CompareTo(verzeOn) < 0)
                 {
                     if (nastaveni.Get<bool>("progUpozorneniAktualizace"))
@@ -405,6 +406,7 @@ namespace ElektrickePohony
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.Message.ToString());
+                                this.Enabled = true;
                                 return;
                             }
                         }
