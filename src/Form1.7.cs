@@ -61,7 +61,8 @@ namespace ElektrickePohony
         {
             // The panel's ForeColor is used as the status colour. The ellipse fills only the area
             // being repainted.
-            e.Graphics.FillEllipse(new SolidBrush(((Panel)sender).ForeColor), e.ClipRectangle);
+            using (SolidBrush stetec = new SolidBrush(((Panel)sender).ForeColor))
+                e.Graphics.FillEllipse(stetec, e.ClipRectangle);
         }
 
         private void buttonNastaveni_Click(object sender, EventArgs e)
