@@ -436,7 +436,16 @@ namespace ElektrickePohony
                 this.Enabled = true;
                 return;
             }
-            Process.Start(cestaProgram);
+            try
+            {
+                Process.Start(cestaProgram);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(bCZ ? "Nepodařilo se spustit instalátor nové verze:\n" + ex.Message : "Failed to start the installer of the new version:\n" + ex.Message, bCZ ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Enabled = true;
+                return;
+            }
             Close();
             Application.Exit();
         }

@@ -100,6 +100,26 @@ namespace ElektrickePohony.Tests
             }
         }
 
+        [Fact]
+        public void NespustenyInstalatorOknoZnovuPovoli()
+        {
+            // Instalátor se stáhne (složka Temp musí existovat), ale Mono jej spustit neumí
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Temp"));
+            Process server = SpustServer(Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/update")));
+            try
+            {
+                Config.Default["progUpozorneniAktualizace"] = true;
+                odpovedAno = true;
+                Otevri(null, true);
+                Cekej(() => form.Enabled);
+                Assert.StartsWith("Chyba|Nepodařilo se spustit instalátor nové verze:", zpravy.Last());
+            }
+            finally
+            {
+                ZastavServer(server);
+            }
+        }
+
         // Dočasná složka serveru, která nabízí jen verze.txt
         private static string SlozkaSVerzi(string verze)
         {
