@@ -140,6 +140,12 @@ namespace ElektrickePohony
             // A trailing comma gets a zero so that "12," parses as 12,0.
             if (textBoxParametry.Text.Last().ToString() == ",")
                 textBoxParametry.Text += "0";
+            // A paste or a digit typed before the minus can leave text that is no number, e.g. "1,2,3".
+            if (!float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out _))
+            {// parametr není číslo
+                MessageBox.Show(bCZ ? "Parametr musí být číslo." : "Parameter must be a number.", bCZ ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // With conversion active the user types in converted units, and Convert turns the
             // entry back into the stored value. Load does the reverse with ConvertBack.
             if (und.prevod && g_Pohon.Pohon["je"] == 1)
@@ -173,16 +179,18 @@ namespace ElektrickePohony
             {//je to číselná proměnná
                 if (und.prevod && g_Pohon.Pohon["je"] == 1)
                 {// je nutný převod
+                    // Text that is not yet a number, such as "-" or a lone ",", leaves the computed
+                    // label blank.
                     if (bCZ)
                     {
-                        if (!String.IsNullOrEmpty(textBoxParametry.Text) && textBoxParametry.Text != "-")
-                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), float.Parse(textBoxParametry.Text, CultureInfo.GetCultureInfo("cs"))), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_cz;
+                        if (float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out float hodnota))
+                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_cz;
                         labelJednotky.Text = und.po_prevodu_cz;
                     }
                     else
                     {
-                        if (!String.IsNullOrEmpty(textBoxParametry.Text) && textBoxParametry.Text != "-")
-                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), float.Parse(textBoxParametry.Text, CultureInfo.GetCultureInfo("cs"))), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_en;
+                        if (float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out float hodnota))
+                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_en;
                         labelJednotky.Text = und.po_prevodu_en;
                     }
                 }
@@ -229,7 +237,8 @@ namespace ElektrickePohony
                     if (Clipboard.ContainsText())
                     {
                         // Dots become commas, so pasting "1.5" inserts "1,5". The checks below
-                        // look only at which characters occur, not how many or where.
+                        // look only at which characters occur, not how many or where; OK refuses
+                        // a result that does not parse.
                         string txt = Clipboard.GetText().Replace('.', ',');
 
                         if (txt.Replace("-", "").Replace(",", "").All(char.IsDigit) == false)

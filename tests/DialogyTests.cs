@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -47,18 +48,29 @@ namespace ElektrickePohony.Tests
             return (T)dialog.Controls.Find(jmeno, true)[0];
         }
 
+        // Ctrl+V over the whole text, raised through the box's KeyPress handlers as typing does
+        static void Vloz(TextBox box, string schranka)
+        {
+            Clipboard.SetText(schranka);
+            box.SelectAll();
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs((char)22) });
+        }
+
         [Fact]
         public void UpravaRadku_HodnotaMimoMezeOdmitnutaDialogZustaneOtevreny()
         {
             g_Pohon.Pohon.Clear();
             g_Pohon.Pohon["je"] = 0;
             var dialog = new UpravaRadku(3, g_Prikazy.NewPrikaz("SET_SPEED", 120));
-            bool otevreny = false;
+            bool otevreny = false, poVlozeni = false;
             DialogResult vysledek = Zobraz(dialog,
                 () => { Prvek<TextBox>(dialog, "textBoxParametry").Text = "5"; Prvek<Button>(dialog, "buttonOk").PerformClick(); },
-                () => { otevreny = dialog.Visible && dialog.DialogResult == DialogResult.None; Prvek<TextBox>(dialog, "textBoxParametry").Text = "200"; Prvek<Button>(dialog, "buttonOk").PerformClick(); });
+                // Pasted "1.2.3" becomes "1,2,3", which is no number.
+                () => { otevreny = dialog.Visible && dialog.DialogResult == DialogResult.None; Vloz(Prvek<TextBox>(dialog, "textBoxParametry"), "1.2.3"); Prvek<Button>(dialog, "buttonOk").PerformClick(); },
+                () => { poVlozeni = dialog.Visible && dialog.DialogResult == DialogResult.None; Prvek<TextBox>(dialog, "textBoxParametry").Text = "200"; Prvek<Button>(dialog, "buttonOk").PerformClick(); });
 
             Assert.True(otevreny);
+            Assert.True(poVlozeni);
             Assert.Equal(DialogResult.OK, vysledek);
             Assert.Equal(200f, dialog.cmd.GetValue());
         }
@@ -82,18 +94,22 @@ namespace ElektrickePohony.Tests
                 Prikaz cmd = g_Prikazy.NewPrikaz(prikaz);
                 cmd.SetValue(ulozeno / 2);
                 var dialog = new UpravaRadku(0, cmd);
-                string zobrazeno = null, zobrazeneJednotky = null;
+                string zobrazeno = null, zobrazeneJednotky = null, vypocet = null;
                 DialogResult vysledek = Zobraz(dialog,
                     () =>
                     {
                         zobrazeno = Prvek<TextBox>(dialog, "textBoxParametry").Text;
                         zobrazeneJednotky = Prvek<Label>(dialog, "labelJednotky").Text;
+                        // A comma typed first, before any digit
+                        Prvek<TextBox>(dialog, "textBoxParametry").Text = ",";
+                        vypocet = Prvek<Label>(dialog, "labelVypocet").Text;
                         Prvek<TextBox>(dialog, "textBoxParametry").Text = prikaz == "SET_SPEED" ? "2" : "10";
                         Prvek<Button>(dialog, "buttonOk").PerformClick();
                     });
 
                 Assert.Equal(prikaz == "SET_SPEED" ? "1" : "5", zobrazeno);
                 Assert.Equal(jednotky, zobrazeneJednotky);
+                Assert.Equal("", vypocet);
                 Assert.Equal(DialogResult.OK, vysledek);
                 Assert.Equal(ulozeno, dialog.cmd.GetValue(), 1);
             }
