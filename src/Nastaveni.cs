@@ -168,7 +168,10 @@ namespace ElektrickePohony
             this.Controls.Clear();
             // Clearing the controls and running InitializeComponent again reloads every caption
             // from the resources in the culture set just above. This lets one instance reopen in
-            // another language through ShowDialog(bool, tabs).
+            // another language through ShowDialog(bool, tabs). InitializeComponent subscribes
+            // Load and KeyDown again, so the form's present subscriptions are dropped first.
+            this.Load -= this.Nastaveni_Load;
+            this.KeyDown -= this.Nastaveni_KeyDown;
             this.InitializeComponent();
             // The dictionary must be rebuilt after InitializeComponent, because it holds
             // references to the controls, and those have just been replaced by new instances.

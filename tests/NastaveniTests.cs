@@ -19,14 +19,19 @@ namespace ElektrickePohony.Tests
         /// </summary>
         private static Nastaveni Otevrit()
         {
+            Nastaveni okno = new Nastaveni(true, Zalozky());
+            okno.Show();
+            return okno;
+        }
+
+        private static TabControl.TabPageCollection Zalozky()
+        {
             TabControl zalozky = new TabControl();
             for (int i = 0; i < 6; i++)
             {
                 zalozky.TabPages.Add("Záložka " + i);
             }
-            Nastaveni okno = new Nastaveni(true, zalozky.TabPages);
-            okno.Show();
-            return okno;
+            return zalozky.TabPages;
         }
 
         private static T Pole<T>(Nastaveni okno, string nazev)
@@ -77,6 +82,27 @@ namespace ElektrickePohony.Tests
                 casovac.Dispose();
             }
             return titulky;
+        }
+
+        [Fact]
+        public void OpakovaneOtevreni_NactePrvkyJednou()
+        {
+            // As the Settings button does it: one instance, shown again and again.
+            TabControl.TabPageCollection zalozky = Zalozky();
+            Nastaveni okno = new Nastaveni(true, zalozky);
+            // Each run of Load puts the rebuilt panel on the form once.
+            int nacteni = 0;
+            okno.ControlAdded += (s, e) => nacteni++;
+            using (Timer casovac = new Timer { Interval = 100 })
+            {
+                casovac.Tick += (s, e) => { if (okno.Visible) okno.Close(); };
+                casovac.Start();
+                for (int i = 0; i < 3; i++)
+                {
+                    okno.ShowDialog(true, zalozky);
+                }
+            }
+            Assert.Equal(3, nacteni);
         }
 
         [Fact]
