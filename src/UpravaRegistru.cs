@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -374,12 +375,14 @@ namespace ElektrickePohony
                         Data = BitConverter.GetBytes(long.Parse(textBox.Text));
                         break;
 
+                    // The key filter's comma is the decimal separator; the value shown at the
+                    // start is in the system's own form, e.g. "1.5" under English.
                     case 68:
-                        Data = BitConverter.GetBytes(float.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 72:
-                        Data = BitConverter.GetBytes(double.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 120:
@@ -455,11 +458,11 @@ namespace ElektrickePohony
                         break;
 
                     case 68:
-                        Data = BitConverter.GetBytes(float.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 72:
-                        Data = BitConverter.GetBytes(double.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 120:

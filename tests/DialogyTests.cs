@@ -129,12 +129,13 @@ namespace ElektrickePohony.Tests
         [InlineData(0x84, "-2", "FE-FF-FF-FF")]
         [InlineData(0x88, "-2", "FE-FF-FF-FF-FF-FF-FF-FF")]
         [InlineData(0x44, "1,5", "00-00-C0-3F")]
+        [InlineData(0x48, "1,5", "00-00-00-00-00-00-F8-3F", "en-US")] // the comma the key filter lets in
         [InlineData(0x78, "abc", "61-62-63")]
-        public void UpravaRegistru_HodnotaDleDatovehoTypu(byte typ, string hodnota, string bajty)
+        public void UpravaRegistru_HodnotaDleDatovehoTypu(byte typ, string hodnota, string bajty, string kultura = "cs")
         {
             CultureInfo puvodni = Thread.CurrentThread.CurrentCulture;
             // The program's numbers are typed with a decimal comma.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(kultura);
             try
             {
                 var dialog = new UpravaRegistru(new Registr(5, "Test", hodnota, new byte[] { 0, 0, 0, 0 }, typ), -1);
