@@ -227,8 +227,8 @@ namespace ElektrickePohony
                 if (Clipboard.ContainsText())
                 {
                         // Dots become commas so that pasted decimals use the same separator the
-                        // key filter accepts.
-                        string textInClipboard = Clipboard.GetText().Replace('.', ',');
+                        // key filter accepts; text registers take the clipboard as it is.
+                        string textInClipboard = jeCislo ? Clipboard.GetText().Replace('.', ',') : Clipboard.GetText();
 
                     if (jeCislo)
                     {

@@ -153,6 +153,16 @@ namespace ElektrickePohony.Tests
         }
 
         [Fact]
+        public void UpravaRegistru_VlozenyTextPonechaTecky()
+        {
+            var dialog = new UpravaRegistru(new Registr(5, "Device Name", "EP-1", new byte[] { 0, 0, 0, 0 }, 0x78), -1);
+            DialogResult vysledek = Zobraz(dialog, () => { Vloz(dialog.Controls.OfType<TextBox>().Single(), "EP-1.2"); Prvek<Button>(dialog, "buttonOk").PerformClick(); });
+
+            Assert.Equal(DialogResult.OK, vysledek);
+            Assert.Equal("EP-1.2", dialog.DataHR);
+        }
+
+        [Fact]
         public void UpravaRegistru_HodnotaMimoRozsahTypuOdmitnuta()
         {
             var dialog = new UpravaRegistru(new Registr(5, "Test", "300", new byte[] { 0, 0, 0, 0 }, 0x01), -1);
