@@ -272,8 +272,10 @@ namespace ElektrickePohony
                         }
                         else
                         {// nic není vybráno -> vložím na pozici kurzoru
-                            textBoxParametry.Text = textBoxParametry.Text.Insert(textBoxParametry.SelectionStart, txt);
-                            textBoxParametry.Select(GetCaretIdx() + txt.Length, 0);
+                            // Setting Text moves the caret to the start, so its place is kept first.
+                            int IDX = textBoxParametry.SelectionStart;
+                            textBoxParametry.Text = textBoxParametry.Text.Insert(IDX, txt);
+                            textBoxParametry.Select(IDX + txt.Length, 0);
                         }
                     }
                     break;

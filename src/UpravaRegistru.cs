@@ -270,10 +270,10 @@ namespace ElektrickePohony
                     }
                     else
                     {
-                        textBox.Text = textBox.Text.Insert(textBox.SelectionStart, textInClipboard);
-                        // Runs after Text was reassigned, so the caret index is read again instead
-                        // of reusing SelectionStart.
-                        textBox.Select(GetCaretIdx() + textInClipboard.Length, 0);
+                        // Setting Text moves the caret to the start, so its place is kept first.
+                        int i = textBox.SelectionStart;
+                        textBox.Text = textBox.Text.Insert(i, textInClipboard);
+                        textBox.Select(i + textInClipboard.Length, 0);
                     }
                 }
             }
