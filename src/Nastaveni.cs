@@ -331,10 +331,10 @@ namespace ElektrickePohony
                     // Kontrola duplikatu pro zkratky Regex
                     if (this.buttonPosledniKeybind.Name.StartsWith("buttonReg"))
                     {
-                        // The new combination is compared, as ToString text, with every shortcut
-                        // of the same editor group. Groups are separate, so the same keys may be
-                        // used once in each.
-                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("regKlavesovaZkratka")))
+                        // The new combination is compared, as ToString text, with every other
+                        // shortcut of the same editor group. Groups are separate, so the same keys
+                        // may be used once in each.
+                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("regKlavesovaZkratka") && (object)kvp.Value.Prvek != this.buttonPosledniKeybind))
                         {
                             if (Config.Default[kvp.Key].ToString() == keybind.ToString())
                             {
@@ -353,7 +353,7 @@ namespace ElektrickePohony
                     // Kontrola duplikatu pro zkratky Sekvencniho editoru
                     else if (this.buttonPosledniKeybind.Name.StartsWith("buttonSek"))
                     {
-                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("sekKlavesovaZkratka")))
+                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("sekKlavesovaZkratka") && (object)kvp.Value.Prvek != this.buttonPosledniKeybind))
                         {
                             if (Config.Default[kvp.Key].ToString() == keybind.ToString())
                             {
