@@ -319,13 +319,15 @@ namespace ElektrickePohony
                 else
                 {
                     // Ulozi se zkratka pro zobrazeni
-                    this.key = (this.modifierCtrl ? "Ctrl + " : "") + (this.modifierAlt ? "Alt + " : "") + (this.modifierShift ? "Shift + " : "") + e.KeyCode.ToString();
+                    // The modifiers are those held with this key, so one pressed and released
+                    // before it does not count.
+                    this.key = (e.Control ? "Ctrl + " : "") + (e.Alt ? "Alt + " : "") + (e.Shift ? "Shift + " : "") + e.KeyCode.ToString();
 
                     // Ukonci se cekani na keybind zkratku
                     this.cekaKeybind = false;
 
                     // Vytvori se nova instance keybind zkratky
-                    ZkratkaConfig keybind = new ZkratkaConfig(this.modifierCtrl, this.modifierAlt, this.modifierShift, (int)e.KeyCode);
+                    ZkratkaConfig keybind = new ZkratkaConfig(e.Control, e.Alt, e.Shift, (int)e.KeyCode);
 
 
                     // Kontrola duplikatu pro zkratky Regex
