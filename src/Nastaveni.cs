@@ -165,6 +165,8 @@ namespace ElektrickePohony
             this.bFormLoaded = false;
 
             // Provede se reset pro jistotu
+            // Clear only removes the old controls, so they are disposed first.
+            this.tableLayoutPanel1.Dispose();
             this.Controls.Clear();
             // Clearing the controls and running InitializeComponent again reloads every caption
             // from the resources in the culture set just above. This lets one instance reopen in
