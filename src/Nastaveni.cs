@@ -165,10 +165,15 @@ namespace ElektrickePohony
             this.bFormLoaded = false;
 
             // Provede se reset pro jistotu
+            // Clear only removes the old controls, so they are disposed first.
+            this.tableLayoutPanel1.Dispose();
             this.Controls.Clear();
             // Clearing the controls and running InitializeComponent again reloads every caption
             // from the resources in the culture set just above. This lets one instance reopen in
-            // another language through ShowDialog(bool, tabs).
+            // another language through ShowDialog(bool, tabs). InitializeComponent subscribes
+            // Load and KeyDown again, so the form's present subscriptions are dropped first.
+            this.Load -= this.Nastaveni_Load;
+            this.KeyDown -= this.Nastaveni_KeyDown;
             this.InitializeComponent();
             // The dictionary must be rebuilt after InitializeComponent, because it holds
             // references to the controls, and those have just been replaced by new instances.
@@ -316,22 +321,24 @@ namespace ElektrickePohony
                 else
                 {
                     // Ulozi se zkratka pro zobrazeni
-                    this.key = (this.modifierCtrl ? "Ctrl + " : "") + (this.modifierAlt ? "Alt + " : "") + (this.modifierShift ? "Shift + " : "") + e.KeyCode.ToString();
+                    // The modifiers are those held with this key, so one pressed and released
+                    // before it does not count.
+                    this.key = (e.Control ? "Ctrl + " : "") + (e.Alt ? "Alt + " : "") + (e.Shift ? "Shift + " : "") + e.KeyCode.ToString();
 
                     // Ukonci se cekani na keybind zkratku
                     this.cekaKeybind = false;
 
                     // Vytvori se nova instance keybind zkratky
-                    ZkratkaConfig keybind = new ZkratkaConfig(this.modifierCtrl, this.modifierAlt, this.modifierShift, (int)e.KeyCode);
+                    ZkratkaConfig keybind = new ZkratkaConfig(e.Control, e.Alt, e.Shift, (int)e.KeyCode);
 
 
                     // Kontrola duplikatu pro zkratky Regex
                     if (this.buttonPosledniKeybind.Name.StartsWith("buttonReg"))
                     {
-                        // The new combination is compared, as ToString text, with every shortcut
-                        // of the same editor group. Groups are separate, so the same keys may be
-                        // used once in each.
-                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("regKlavesovaZkratka")))
+                        // The new combination is compared, as ToString text, with every other
+                        // shortcut of the same editor group. Groups are separate, so the same keys
+                        // may be used once in each.
+                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("regKlavesovaZkratka") && (object)kvp.Value.Prvek != this.buttonPosledniKeybind))
                         {
                             if (Config.Default[kvp.Key].ToString() == keybind.ToString())
                             {
@@ -350,7 +357,7 @@ namespace ElektrickePohony
                     // Kontrola duplikatu pro zkratky Sekvencniho editoru
                     else if (this.buttonPosledniKeybind.Name.StartsWith("buttonSek"))
                     {
-                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("sekKlavesovaZkratka")))
+                        foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni.Where((kvp) => kvp.Key.StartsWith("sekKlavesovaZkratka") && (object)kvp.Value.Prvek != this.buttonPosledniKeybind))
                         {
                             if (Config.Default[kvp.Key].ToString() == keybind.ToString())
                             {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -226,8 +227,8 @@ namespace ElektrickePohony
                 if (Clipboard.ContainsText())
                 {
                         // Dots become commas so that pasted decimals use the same separator the
-                        // key filter accepts.
-                        string textInClipboard = Clipboard.GetText().Replace('.', ',');
+                        // key filter accepts; text registers take the clipboard as it is.
+                        string textInClipboard = jeCislo ? Clipboard.GetText().Replace('.', ',') : Clipboard.GetText();
 
                     if (jeCislo)
                     {
@@ -269,10 +270,10 @@ namespace ElektrickePohony
                     }
                     else
                     {
-                        textBox.Text = textBox.Text.Insert(textBox.SelectionStart, textInClipboard);
-                        // Runs after Text was reassigned, so the caret index is read again instead
-                        // of reusing SelectionStart.
-                        textBox.Select(GetCaretIdx() + textInClipboard.Length, 0);
+                        // Setting Text moves the caret to the start, so its place is kept first.
+                        int i = textBox.SelectionStart;
+                        textBox.Text = textBox.Text.Insert(i, textInClipboard);
+                        textBox.Select(i + textInClipboard.Length, 0);
                     }
                 }
             }
@@ -374,12 +375,14 @@ namespace ElektrickePohony
                         Data = BitConverter.GetBytes(long.Parse(textBox.Text));
                         break;
 
+                    // The key filter's comma is the decimal separator; the value shown at the
+                    // start is in the system's own form, e.g. "1.5" under English.
                     case 68:
-                        Data = BitConverter.GetBytes(float.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 72:
-                        Data = BitConverter.GetBytes(double.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 120:
@@ -455,11 +458,11 @@ namespace ElektrickePohony
                         break;
 
                     case 68:
-                        Data = BitConverter.GetBytes(float.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 72:
-                        Data = BitConverter.GetBytes(double.Parse(textBox.Text));
+                        Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
                     case 120:

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -47,18 +48,29 @@ namespace ElektrickePohony.Tests
             return (T)dialog.Controls.Find(jmeno, true)[0];
         }
 
+        // Ctrl+V over the whole text, raised through the box's KeyPress handlers as typing does
+        static void Vloz(TextBox box, string schranka)
+        {
+            Clipboard.SetText(schranka);
+            box.SelectAll();
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs((char)22) });
+        }
+
         [Fact]
         public void UpravaRadku_HodnotaMimoMezeOdmitnutaDialogZustaneOtevreny()
         {
             g_Pohon.Pohon.Clear();
             g_Pohon.Pohon["je"] = 0;
             var dialog = new UpravaRadku(3, g_Prikazy.NewPrikaz("SET_SPEED", 120));
-            bool otevreny = false;
+            bool otevreny = false, poVlozeni = false;
             DialogResult vysledek = Zobraz(dialog,
                 () => { Prvek<TextBox>(dialog, "textBoxParametry").Text = "5"; Prvek<Button>(dialog, "buttonOk").PerformClick(); },
-                () => { otevreny = dialog.Visible && dialog.DialogResult == DialogResult.None; Prvek<TextBox>(dialog, "textBoxParametry").Text = "200"; Prvek<Button>(dialog, "buttonOk").PerformClick(); });
+                // Pasted "1.2.3" becomes "1,2,3", which is no number.
+                () => { otevreny = dialog.Visible && dialog.DialogResult == DialogResult.None; Vloz(Prvek<TextBox>(dialog, "textBoxParametry"), "1.2.3"); Prvek<Button>(dialog, "buttonOk").PerformClick(); },
+                () => { poVlozeni = dialog.Visible && dialog.DialogResult == DialogResult.None; Prvek<TextBox>(dialog, "textBoxParametry").Text = "200"; Prvek<Button>(dialog, "buttonOk").PerformClick(); });
 
             Assert.True(otevreny);
+            Assert.True(poVlozeni);
             Assert.Equal(DialogResult.OK, vysledek);
             Assert.Equal(200f, dialog.cmd.GetValue());
         }
@@ -82,18 +94,22 @@ namespace ElektrickePohony.Tests
                 Prikaz cmd = g_Prikazy.NewPrikaz(prikaz);
                 cmd.SetValue(ulozeno / 2);
                 var dialog = new UpravaRadku(0, cmd);
-                string zobrazeno = null, zobrazeneJednotky = null;
+                string zobrazeno = null, zobrazeneJednotky = null, vypocet = null;
                 DialogResult vysledek = Zobraz(dialog,
                     () =>
                     {
                         zobrazeno = Prvek<TextBox>(dialog, "textBoxParametry").Text;
                         zobrazeneJednotky = Prvek<Label>(dialog, "labelJednotky").Text;
+                        // A comma typed first, before any digit
+                        Prvek<TextBox>(dialog, "textBoxParametry").Text = ",";
+                        vypocet = Prvek<Label>(dialog, "labelVypocet").Text;
                         Prvek<TextBox>(dialog, "textBoxParametry").Text = prikaz == "SET_SPEED" ? "2" : "10";
                         Prvek<Button>(dialog, "buttonOk").PerformClick();
                     });
 
                 Assert.Equal(prikaz == "SET_SPEED" ? "1" : "5", zobrazeno);
                 Assert.Equal(jednotky, zobrazeneJednotky);
+                Assert.Equal("", vypocet);
                 Assert.Equal(DialogResult.OK, vysledek);
                 Assert.Equal(ulozeno, dialog.cmd.GetValue(), 1);
             }
@@ -113,12 +129,13 @@ namespace ElektrickePohony.Tests
         [InlineData(0x84, "-2", "FE-FF-FF-FF")]
         [InlineData(0x88, "-2", "FE-FF-FF-FF-FF-FF-FF-FF")]
         [InlineData(0x44, "1,5", "00-00-C0-3F")]
+        [InlineData(0x48, "1,5", "00-00-00-00-00-00-F8-3F", "en-US")] // the comma the key filter lets in
         [InlineData(0x78, "abc", "61-62-63")]
-        public void UpravaRegistru_HodnotaDleDatovehoTypu(byte typ, string hodnota, string bajty)
+        public void UpravaRegistru_HodnotaDleDatovehoTypu(byte typ, string hodnota, string bajty, string kultura = "cs")
         {
             CultureInfo puvodni = Thread.CurrentThread.CurrentCulture;
             // The program's numbers are typed with a decimal comma.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(kultura);
             try
             {
                 var dialog = new UpravaRegistru(new Registr(5, "Test", hodnota, new byte[] { 0, 0, 0, 0 }, typ), -1);
@@ -133,6 +150,16 @@ namespace ElektrickePohony.Tests
             {
                 Thread.CurrentThread.CurrentCulture = puvodni;
             }
+        }
+
+        [Fact]
+        public void UpravaRegistru_VlozenyTextPonechaTecky()
+        {
+            var dialog = new UpravaRegistru(new Registr(5, "Device Name", "EP-1", new byte[] { 0, 0, 0, 0 }, 0x78), -1);
+            DialogResult vysledek = Zobraz(dialog, () => { Vloz(dialog.Controls.OfType<TextBox>().Single(), "EP-1.2"); Prvek<Button>(dialog, "buttonOk").PerformClick(); });
+
+            Assert.Equal(DialogResult.OK, vysledek);
+            Assert.Equal("EP-1.2", dialog.DataHR);
         }
 
         [Fact]
