@@ -38,7 +38,7 @@ namespace ElektrickePohony
 					idx = (byte)(j & 0x00FF);
 					deska.PosliDataAZpracujOdpoved(new byte[] { 0x45, idx2, idx }, false, 50);
 					while (!deska.DataPripravena) { Thread.Sleep(1); }
-					if (deska.Data.Count >= 1)
+					if (deska.Data.Count >= 3)
 					{
 						if (deska.Data[2] == 0x02)
 						{
@@ -48,11 +48,11 @@ namespace ElektrickePohony
 							if (i > 0x03E8) break;
 							// When the board reports 0x02 for an index, the scan jumps to the next
 							// multiple of 100 and extends the limit by that amount; for example at
-							// j = 37, k = 100, so j becomes 100 and i grows by 100. The loop's j++
-							// then starts at 101. A limit above 1000 stops the scan.
-							var k = (int)(Math.Ceiling(j / 100d)) * 100;
+							// j = 37 or j = 0, k = 100, so j becomes 99 and i grows by 100. The
+							// loop's j++ then starts at 100. A limit above 1000 stops the scan.
+							var k = (j / 100 + 1) * 100;
 							i += k;
-							j = k;
+							j = k - 1;
 						}
 						else
 						{
@@ -118,17 +118,18 @@ namespace ElektrickePohony
 					idx = (byte)(i & 0x00FF);
 					deska.PosliDataAZpracujOdpoved(new byte[] { 0x45, idx2, idx }, false, 50);
 					while (!deska.DataPripravena) { Thread.Sleep(1); }
-					if (deska.Data.Count >= 1)
+					if (deska.Data.Count >= 3)
 					{
 						try
 						{
 							if (deska.Data[2] == 0x02)
 							{
 								if (num > 0x03E8) break;
-								// Same jump as in the sequencer scan, but i is set to k - 1 so the
+								// Same jump as in the sequencer scan: i is set to k - 1 so the
 								// loop's i++ lands exactly on the next multiple of 100; for
-								// example at i = 237 the scan resumes at 300 and num grows by 300.
-								var k = (int)(Math.Ceiling(i / 100d)) * 100;
+								// example at i = 237 or i = 200 the scan resumes at 300 and num
+								// grows by 300.
+								var k = (i / 100 + 1) * 100;
 								num += k;
 								i = k - 1;
 								continue;

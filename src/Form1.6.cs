@@ -374,19 +374,19 @@ namespace ElektrickePohony
                     {
                         Thread.Sleep(1);
                     }
-                    if (deska.Data.Count >= 1)
+                    if (deska.Data.Count >= 3)
                     {
                         // A reply byte of 0x02 at index 2 makes the scan jump to the next multiple
                         // of 100 and raise reg_count by the same amount. Example: at i=130 the
-                        // scan resumes at 200 and reg_count grows by 200. The scan stops once
-                        // reg_count is above 1000.
+                        // scan resumes at 200 and reg_count grows by 200; at i=200 it resumes at
+                        // 300. The scan stops once reg_count is above 1000.
                         if (deska.Data[2] == 0x02)
                         {
                             if(reg_count > 1000)
                             {
                                 break;
                             }
-                            int reg_skip = (int)Math.Ceiling(i / 100.0) * 100;
+                            int reg_skip = (i / 100 + 1) * 100;
                             reg_count += reg_skip;
                             i = reg_skip - 1;
                             continue;

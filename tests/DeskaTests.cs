@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,12 @@ namespace ElektrickePohony.Tests
         {
             Prvek<TabControl>("tabControlHlavni").SelectedIndex = index;
             Application.DoEvents();
+        }
+
+        // Kolikrát program poslal rámec, který začíná těmito bajty (z auditu)
+        private int Odeslano(string ramec)
+        {
+            return Pole<List<string>>("Audit").Count(z => z.Contains("|Odchozí|" + ramec + " "));
         }
 
         private DataGridViewRow Radek(string grid, int sloupec, string text)
@@ -72,7 +79,10 @@ namespace ElektrickePohony.Tests
         public void Registry_NacteniUpravaZapisAOdmitnutyZapis()
         {
             Otevri();
+            Config.Default["komZapisDoAuditu"] = true;
             NactiRegistry();
+            // Prázdná skupina od 200 se přeskočí na další stovku, jméno 200 se nečte znovu
+            Assert.Equal(1, Odeslano("0x1 0x45 0x0 0xC8"));
 
             DataGridView grid = Prvek<DataGridView>("dataGridViewRegistry");
             Assert.Equal(46, grid.Rows.Count);
@@ -139,8 +149,11 @@ namespace ElektrickePohony.Tests
             {
                 File.Delete(soubor);
             }
+            Config.Default["komZapisDoAuditu"] = true;
             Pripoj();
             Zalozka(3);
+            // Výčet po mezeře 17 až 99 začne stovkou, ne až 101
+            Assert.Equal(1, Odeslano("0x1 0x45 0x0 0x64"));
             zpravy.Clear();
             DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
             Func<string[]> prikazy = () => grid.Rows.Cast<DataGridViewRow>().Take(4).Select(r => r.Cells[1].Value.ToString()).ToArray();
