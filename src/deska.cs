@@ -295,8 +295,9 @@ namespace ElektrickePohony
                         Thread.Sleep(50);
                         this.pocetPokusuCRC++;
                         // The stored frame already includes the address and CRC, so it is resent
-                        // unchanged. DataPripravena stays false until a good reply or the retry
-                        // limit.
+                        // unchanged; the bad reply is dropped so the new one is not appended to
+                        // it. DataPripravena stays false until a good reply or the retry limit.
+                        Data.Clear();
                         port.Write(this.posledniPrikaz, 0, this.posledniPrikaz.Length);
 
                         // zapis audit průběžných dat CQ2 a CQ4 deska - znovu_TX_
