@@ -311,7 +311,8 @@ namespace ElektrickePohony
             }
             catch (Exception)
             {
-                
+                // A reply too short to hold a CRC, or a resend that could not be written
+                DataChyba = true;
             }
            
 
