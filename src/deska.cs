@@ -179,7 +179,7 @@ namespace ElektrickePohony
                 // exchange.
                 if(form1.nastaveni.Get<bool>("komZapisDoAuditu") == true)
                 {
-                    Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), true, cmd_fin); });
+                    Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), true, cmd_fin); });
                     ;
                 }
 
@@ -225,6 +225,8 @@ namespace ElektrickePohony
 
 
                 int pocetBytuSrandame = Data.Count();
+                // The audit runs later on the thread pool, so it gets a copy of this reply.
+                byte[] prijato = Data.ToArray();
 
                 // povinně musí být víc jak dva byty v návratu
                 if (pocetBytuSrandame > 2)
@@ -240,7 +242,7 @@ namespace ElektrickePohony
                         DataPripravena = true;
 
                         if (form1.nastaveni.Get<bool>("komZapisDoAuditu") == true && form1.nastaveni.Get<bool>("komZapisChybDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
 
                         return;
                     }
@@ -255,10 +257,10 @@ namespace ElektrickePohony
                     if (Data.Count == 20 && Data[3] == 0 && Data[17] == 0)
                     {
                         if (form1.nastaveni.Get<bool>("komZapisChybDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
                     }
                     else
-                        Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                        Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
                 }
 
                 List<byte> log = new List<byte>();
@@ -302,7 +304,7 @@ namespace ElektrickePohony
 
                         // zapis audit průběžných dat CQ2 a CQ4 deska - znovu_TX_
                         if (form1.nastaveni.Get<bool>("komZapisDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), true, posledniPrikaz, true); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), true, posledniPrikaz, true); });
 
                         return;
                     }
