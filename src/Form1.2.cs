@@ -228,9 +228,9 @@ namespace ElektrickePohony
 							}
 						}
 						// Progress counts only registers actually processed (x) against the
-						// initial count y, minus one. Registers of the later groups push it past
-						// 100, so it is kept within the bar's range.
-						var progress = (((x * 100) / (y - 1)) - 1);
+						// initial count y, minus one (at least 1). Registers of the later groups
+						// push it past 100, so it is kept within the bar's range.
+						var progress = (((x * 100) / Math.Max(1, y - 1)) - 1);
 						toolStripProgressBarPohon.Value = Math.Max(0, Math.Min(progress, 100));
 					}
 				}
@@ -327,8 +327,8 @@ namespace ElektrickePohony
 						dataGridViewRegistry.Rows[i].Cells[6].Value = atributy[3].ToString();
 					}
 				}
-				// With exactly one register loaded, num - 1 is zero and this division throws.
-				var progress = ((i * 100) / (num - 1));
+				// With exactly one register loaded, num - 1 is zero, so it divides by 1.
+				var progress = ((i * 100) / Math.Max(1, num - 1));
 				toolStripProgressBarPohon.Value = progress;
 			}
 			toolStripProgressBarPohon.Value = 100;
