@@ -353,6 +353,11 @@ namespace ElektrickePohony
 				idx = (byte)(idx_registr & 0x00FF);
 				deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, false, 50);
 				while (!deska.DataPripravena) { Thread.Sleep(1); }
+				if (deska.Data.Count == 0)
+				{
+					deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, true, 50);
+					while (!deska.DataPripravena) { Thread.Sleep(1); }
+				}
 				if (!deska.DataChyba)
 				{
 					if (deska.Data.Count == 0)
@@ -371,11 +376,6 @@ namespace ElektrickePohony
 						return;
 					}
 					toolStripProgressBarPohon.Value = 50;
-					if (deska.Data.Count == 0)
-					{
-						deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, true, 50);
-						while (!deska.DataPripravena) { Thread.Sleep(1); }
-					}
 
 					byte pom;
 					try
