@@ -90,9 +90,9 @@ namespace ElektrickePohony
                 {
                     value = utils.PrevedData(deska.Data.ToArray(), 8, 72, false);
                 }
-                // This cast expects the boxed value to be an int; a boxed float or any other type
-                // throws InvalidCastException here.
-                origin_value = (int)value;
+                // The boxed value may be of any number type (an int, a float ...), so it is
+                // converted rather than cast.
+                origin_value = Convert.ToInt32(value);
             }
 
 
