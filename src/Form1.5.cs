@@ -556,7 +556,7 @@ namespace ElektrickePohony
                 }
 
                 if (kvp.Value.DesetinnaMista != null)
-                    data = Math.Round(decimal.Parse(data), int.Parse(kvp.Value.DesetinnaMista)).ToString();
+                    data = Math.Round(decimal.Parse(data, System.Globalization.NumberStyles.Float), int.Parse(kvp.Value.DesetinnaMista)).ToString();
 
                 if (kvp.Value.Jednotka != null)
                     data = data + " " + kvp.Value.Jednotka;

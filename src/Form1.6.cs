@@ -114,7 +114,7 @@ namespace ElektrickePohony
 
             // Rounds to two decimal places before the unit is added. decimal.Parse uses the
             // current culture, the same culture that produced the text.
-            prepocet = Math.Round(decimal.Parse(prepocet), 2).ToString();
+            prepocet = Math.Round(decimal.Parse(prepocet, System.Globalization.NumberStyles.Float), 2).ToString();
             // A value of 1.0 under the "je" key selects linear units (mm); otherwise the value is
             // shown in pulses. The Count check keeps an empty Pohon map from throwing a
             // missing-key error.
@@ -141,7 +141,7 @@ namespace ElektrickePohony
             string prepocet = g_Pohon.ConvertSpeedBack(float.Parse(data)).ToString();
             // Speeds keep one decimal place. In rotary mode the unit is ot/min or rpm depending on
             // the language.
-            prepocet = Math.Round(decimal.Parse(prepocet), 1).ToString();
+            prepocet = Math.Round(decimal.Parse(prepocet, System.Globalization.NumberStyles.Float), 1).ToString();
             if (g_Pohon.Pohon.Count != 0 && g_Pohon.Pohon["je"] == 1.0)
             {
                 prepocet += " mm/s";
@@ -187,7 +187,7 @@ namespace ElektrickePohony
 
             // The register holds a fraction, so it is shown as a whole percentage. Example: 0.456
             // becomes 46 %.
-            decimal prepocet = decimal.Parse(data) * 100;
+            decimal prepocet = decimal.Parse(data, System.Globalization.NumberStyles.Float) * 100;
             string txt = Math.Round(prepocet, 0).ToString() + " %";
             Invoke(new MethodInvoker(delegate ()
             {
@@ -196,7 +196,7 @@ namespace ElektrickePohony
         }
         private void OPPotencio2Prepocet(string data, Label self = null, string reg = null)
         {
-            decimal prepocet = decimal.Parse(data) * 100;
+            decimal prepocet = decimal.Parse(data, System.Globalization.NumberStyles.Float) * 100;
             string txt = Math.Round(prepocet, 0).ToString() + " %";
             Invoke(new MethodInvoker(delegate ()
             {
