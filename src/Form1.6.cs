@@ -283,30 +283,30 @@ namespace ElektrickePohony
                     }
                     break;
                 case "State Switch":
-                    // Unlike the sequencer case, these assignments are not wrapped in Invoke, so
-                    // they run on whichever thread calls this method.
-                    this.panelOPStatusStavBudicu.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    // Like the sequencer case, these run through Invoke, since the timer's read
+                    // calls this method off the UI thread.
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusStavBudicu.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 1":
-                    this.panelOPStatusInput1.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput1.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 2":
-                    this.panelOPStatusInput2.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput2.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 3":
-                    this.panelOPStatusInput3.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput3.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 4":
-                    this.panelOPStatusInput4.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput4.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 5":
-                    this.panelOPStatusInput5.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput5.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "OUTPUT 1":
-                    this.panelOPStatusOutput1.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusOutput1.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Driver Default":
-                    this.panelOPStatusBudicePrimeRizeni.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusBudicePrimeRizeni.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
             }
         }
