@@ -564,6 +564,12 @@ namespace ElektrickePohony
                 // makes int.Parse throw.
                 value = int.Parse(value_normalized);
             }
+            else
+            {
+                // Without the current position there is nothing to write as the new origin.
+                OPVycetPauza = false;
+                return;
+            }
             // The current raw position becomes the new origin shift, so the displayed position
             // becomes zero.
             OPPoziceOriginShift = value;
