@@ -49,7 +49,7 @@ namespace ElektrickePohony
                 case "DECELERATION":
                 case "RUN_UNLIMITED":
                     // Returns the input unchanged in place of dividing by a zero typ or stoupani.
-                    if (typ == 0) return value;
+                    if (typ == 0 || stoupani == 0) return value;
                     return (float)(value * 60 / ((1 / typ) * stoupani));
                 case "RUN_TO_DISTANCE":
                 case "RUN_TO_POSITION":
@@ -86,20 +86,21 @@ namespace ElektrickePohony
 
         public static float ConvertBack(string cmd, float value, double typ, double stoupani, double pulzu)
         {
-            // This overload takes the drive parameters as arguments but is still gated by the "je"
-            // entry in Pohon.
-            if (Pohon.Count == 0 || (Pohon["je"] != 1)) return value;
+            // Like the matching Convert overload, this one uses only the drive parameters it is
+            // given and returns the input unchanged in place of dividing by a zero typ.
             switch (cmd)
             {
                 case "SET_SPEED":
                 case "ACCELERATION":
                 case "DECELERATION":
                 case "RUN_UNLIMITED":
+                    if (typ == 0) return value;
                     return (float)(value * (1 / typ) * stoupani) / 60f;
                 case "RUN_TO_DISTANCE":
                 case "RUN_TO_POSITION":
                 case "STOP_AT_DISTANCE":
                 case "STOP_AT_POSITION":
+                    if (typ == 0) return value;
                     return (float)(value * (stoupani / (typ * pulzu)));
                 default:
                     return value;
