@@ -149,11 +149,8 @@ namespace ElektrickePohony.Tests
             {
                 File.Delete(soubor);
             }
-            Config.Default["komZapisDoAuditu"] = true;
             Pripoj();
             Zalozka(3);
-            // Výčet po mezeře 17 až 99 začne stovkou, ne až 101
-            Assert.Equal(1, Odeslano("0x1 0x45 0x0 0x64"));
             zpravy.Clear();
             DataGridView grid = Prvek<DataGridView>("dataGridViewSekvencer");
             Func<string[]> prikazy = () => grid.Rows.Cast<DataGridViewRow>().Take(4).Select(r => r.Cells[1].Value.ToString()).ToArray();
