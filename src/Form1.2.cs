@@ -38,7 +38,7 @@ namespace ElektrickePohony
 					idx = (byte)(j & 0x00FF);
 					deska.PosliDataAZpracujOdpoved(new byte[] { 0x45, idx2, idx }, false, 50);
 					while (!deska.DataPripravena) { Thread.Sleep(1); }
-					if (deska.Data.Count >= 1)
+					if (deska.Data.Count >= 3)
 					{
 						if (deska.Data[2] == 0x02)
 						{
@@ -48,11 +48,11 @@ namespace ElektrickePohony
 							if (i > 0x03E8) break;
 							// When the board reports 0x02 for an index, the scan jumps to the next
 							// multiple of 100 and extends the limit by that amount; for example at
-							// j = 37, k = 100, so j becomes 100 and i grows by 100. The loop's j++
-							// then starts at 101. A limit above 1000 stops the scan.
-							var k = (int)(Math.Ceiling(j / 100d)) * 100;
+							// j = 37 or j = 0, k = 100, so j becomes 99 and i grows by 100. The
+							// loop's j++ then starts at 100. A limit above 1000 stops the scan.
+							var k = (j / 100 + 1) * 100;
 							i += k;
-							j = k;
+							j = k - 1;
 						}
 						else
 						{
@@ -118,17 +118,18 @@ namespace ElektrickePohony
 					idx = (byte)(i & 0x00FF);
 					deska.PosliDataAZpracujOdpoved(new byte[] { 0x45, idx2, idx }, false, 50);
 					while (!deska.DataPripravena) { Thread.Sleep(1); }
-					if (deska.Data.Count >= 1)
+					if (deska.Data.Count >= 3)
 					{
 						try
 						{
 							if (deska.Data[2] == 0x02)
 							{
 								if (num > 0x03E8) break;
-								// Same jump as in the sequencer scan, but i is set to k - 1 so the
+								// Same jump as in the sequencer scan: i is set to k - 1 so the
 								// loop's i++ lands exactly on the next multiple of 100; for
-								// example at i = 237 the scan resumes at 300 and num grows by 300.
-								var k = (int)(Math.Ceiling(i / 100d)) * 100;
+								// example at i = 237 or i = 200 the scan resumes at 300 and num
+								// grows by 300.
+								var k = (i / 100 + 1) * 100;
 								num += k;
 								i = k - 1;
 								continue;
@@ -227,9 +228,9 @@ namespace ElektrickePohony
 							}
 						}
 						// Progress counts only registers actually processed (x) against the
-						// initial count y, minus one. Registers of the later groups push it past
-						// 100, so it is kept within the bar's range.
-						var progress = (((x * 100) / (y - 1)) - 1);
+						// initial count y, minus one (at least 1). Registers of the later groups
+						// push it past 100, so it is kept within the bar's range.
+						var progress = (((x * 100) / Math.Max(1, y - 1)) - 1);
 						toolStripProgressBarPohon.Value = Math.Max(0, Math.Min(progress, 100));
 					}
 				}
@@ -326,8 +327,8 @@ namespace ElektrickePohony
 						dataGridViewRegistry.Rows[i].Cells[6].Value = atributy[3].ToString();
 					}
 				}
-				// With exactly one register loaded, num - 1 is zero and this division throws.
-				var progress = ((i * 100) / (num - 1));
+				// With exactly one register loaded, num - 1 is zero, so it divides by 1.
+				var progress = ((i * 100) / Math.Max(1, num - 1));
 				toolStripProgressBarPohon.Value = progress;
 			}
 			toolStripProgressBarPohon.Value = 100;
@@ -352,6 +353,11 @@ namespace ElektrickePohony
 				idx = (byte)(idx_registr & 0x00FF);
 				deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, false, 50);
 				while (!deska.DataPripravena) { Thread.Sleep(1); }
+				if (deska.Data.Count == 0)
+				{
+					deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, true, 50);
+					while (!deska.DataPripravena) { Thread.Sleep(1); }
+				}
 				if (!deska.DataChyba)
 				{
 					if (deska.Data.Count == 0)
@@ -370,11 +376,6 @@ namespace ElektrickePohony
 						return;
 					}
 					toolStripProgressBarPohon.Value = 50;
-					if (deska.Data.Count == 0)
-					{
-						deska.PosliDataAZpracujOdpoved(new byte[] { 0x41, idx2, idx }, true, 50);
-						while (!deska.DataPripravena) { Thread.Sleep(1); }
-					}
 
 					byte pom;
 					try

@@ -90,9 +90,9 @@ namespace ElektrickePohony
                 {
                     value = utils.PrevedData(deska.Data.ToArray(), 8, 72, false);
                 }
-                // This cast expects the boxed value to be an int; a boxed float or any other type
-                // throws InvalidCastException here.
-                origin_value = (int)value;
+                // The boxed value may be of any number type (an int, a float ...), so it is
+                // converted rather than cast.
+                origin_value = Convert.ToInt32(value);
             }
 
 
@@ -114,7 +114,7 @@ namespace ElektrickePohony
 
             // Rounds to two decimal places before the unit is added. decimal.Parse uses the
             // current culture, the same culture that produced the text.
-            prepocet = Math.Round(decimal.Parse(prepocet), 2).ToString();
+            prepocet = Math.Round(decimal.Parse(prepocet, System.Globalization.NumberStyles.Float), 2).ToString();
             // A value of 1.0 under the "je" key selects linear units (mm); otherwise the value is
             // shown in pulses. The Count check keeps an empty Pohon map from throwing a
             // missing-key error.
@@ -141,7 +141,7 @@ namespace ElektrickePohony
             string prepocet = g_Pohon.ConvertSpeedBack(float.Parse(data)).ToString();
             // Speeds keep one decimal place. In rotary mode the unit is ot/min or rpm depending on
             // the language.
-            prepocet = Math.Round(decimal.Parse(prepocet), 1).ToString();
+            prepocet = Math.Round(decimal.Parse(prepocet, System.Globalization.NumberStyles.Float), 1).ToString();
             if (g_Pohon.Pohon.Count != 0 && g_Pohon.Pohon["je"] == 1.0)
             {
                 prepocet += " mm/s";
@@ -187,7 +187,7 @@ namespace ElektrickePohony
 
             // The register holds a fraction, so it is shown as a whole percentage. Example: 0.456
             // becomes 46 %.
-            decimal prepocet = decimal.Parse(data) * 100;
+            decimal prepocet = decimal.Parse(data, System.Globalization.NumberStyles.Float) * 100;
             string txt = Math.Round(prepocet, 0).ToString() + " %";
             Invoke(new MethodInvoker(delegate ()
             {
@@ -196,7 +196,7 @@ namespace ElektrickePohony
         }
         private void OPPotencio2Prepocet(string data, Label self = null, string reg = null)
         {
-            decimal prepocet = decimal.Parse(data) * 100;
+            decimal prepocet = decimal.Parse(data, System.Globalization.NumberStyles.Float) * 100;
             string txt = Math.Round(prepocet, 0).ToString() + " %";
             Invoke(new MethodInvoker(delegate ()
             {
@@ -283,30 +283,30 @@ namespace ElektrickePohony
                     }
                     break;
                 case "State Switch":
-                    // Unlike the sequencer case, these assignments are not wrapped in Invoke, so
-                    // they run on whichever thread calls this method.
-                    this.panelOPStatusStavBudicu.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    // Like the sequencer case, these run through Invoke, since the timer's read
+                    // calls this method off the UI thread.
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusStavBudicu.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 1":
-                    this.panelOPStatusInput1.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput1.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 2":
-                    this.panelOPStatusInput2.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput2.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 3":
-                    this.panelOPStatusInput3.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput3.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 4":
-                    this.panelOPStatusInput4.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput4.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Input 5":
-                    this.panelOPStatusInput5.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusInput5.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "OUTPUT 1":
-                    this.panelOPStatusOutput1.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusOutput1.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
                 case "Driver Default":
-                    this.panelOPStatusBudicePrimeRizeni.ForeColor = data == "True" ? Color.Green : Color.Red;
+                    Invoke(new MethodInvoker(delegate () { this.panelOPStatusBudicePrimeRizeni.ForeColor = data == "True" ? Color.Green : Color.Red; }));
                     break;
             }
         }
@@ -374,19 +374,19 @@ namespace ElektrickePohony
                     {
                         Thread.Sleep(1);
                     }
-                    if (deska.Data.Count >= 1)
+                    if (deska.Data.Count >= 3)
                     {
                         // A reply byte of 0x02 at index 2 makes the scan jump to the next multiple
                         // of 100 and raise reg_count by the same amount. Example: at i=130 the
-                        // scan resumes at 200 and reg_count grows by 200. The scan stops once
-                        // reg_count is above 1000.
+                        // scan resumes at 200 and reg_count grows by 200; at i=200 it resumes at
+                        // 300. The scan stops once reg_count is above 1000.
                         if (deska.Data[2] == 0x02)
                         {
                             if(reg_count > 1000)
                             {
                                 break;
                             }
-                            int reg_skip = (int)Math.Ceiling(i / 100.0) * 100;
+                            int reg_skip = (i / 100 + 1) * 100;
                             reg_count += reg_skip;
                             i = reg_skip - 1;
                             continue;
@@ -563,6 +563,12 @@ namespace ElektrickePohony
                 // Null characters are removed before parsing; text that is not a whole number
                 // makes int.Parse throw.
                 value = int.Parse(value_normalized);
+            }
+            else
+            {
+                // Without the current position there is nothing to write as the new origin.
+                OPVycetPauza = false;
+                return;
             }
             // The current raw position becomes the new origin shift, so the displayed position
             // becomes zero.

@@ -179,7 +179,7 @@ namespace ElektrickePohony
                 // exchange.
                 if(form1.nastaveni.Get<bool>("komZapisDoAuditu") == true)
                 {
-                    Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), true, cmd_fin); });
+                    Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), true, cmd_fin); });
                     ;
                 }
 
@@ -225,6 +225,8 @@ namespace ElektrickePohony
 
 
                 int pocetBytuSrandame = Data.Count();
+                // The audit runs later on the thread pool, so it gets a copy of this reply.
+                byte[] prijato = Data.ToArray();
 
                 // povinně musí být víc jak dva byty v návratu
                 if (pocetBytuSrandame > 2)
@@ -240,7 +242,7 @@ namespace ElektrickePohony
                         DataPripravena = true;
 
                         if (form1.nastaveni.Get<bool>("komZapisDoAuditu") == true && form1.nastaveni.Get<bool>("komZapisChybDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
 
                         return;
                     }
@@ -255,10 +257,10 @@ namespace ElektrickePohony
                     if (Data.Count == 20 && Data[3] == 0 && Data[17] == 0)
                     {
                         if (form1.nastaveni.Get<bool>("komZapisChybDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
                     }
                     else
-                        Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), false, Data.ToArray()); });
+                        Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
                 }
 
                 List<byte> log = new List<byte>();
@@ -295,13 +297,14 @@ namespace ElektrickePohony
                         Thread.Sleep(50);
                         this.pocetPokusuCRC++;
                         // The stored frame already includes the address and CRC, so it is resent
-                        // unchanged. DataPripravena stays false until a good reply or the retry
-                        // limit.
+                        // unchanged; the bad reply is dropped so the new one is not appended to
+                        // it. DataPripravena stays false until a good reply or the retry limit.
+                        Data.Clear();
                         port.Write(this.posledniPrikaz, 0, this.posledniPrikaz.Length);
 
                         // zapis audit průběžných dat CQ2 a CQ4 deska - znovu_TX_
                         if (form1.nastaveni.Get<bool>("komZapisDoAuditu") == true)
-                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:s"), true, posledniPrikaz, true); });
+                            Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), true, posledniPrikaz, true); });
 
                         return;
                     }
@@ -310,7 +313,8 @@ namespace ElektrickePohony
             }
             catch (Exception)
             {
-                
+                // A reply too short to hold a CRC, or a resend that could not be written
+                DataChyba = true;
             }
            
 
