@@ -30,10 +30,11 @@ namespace ElektrickePohony.Tests
             Application.DoEvents();
         }
 
-        // Kolikrát program poslal rámec, který začíná těmito bajty (z auditu)
+        // Kolikrát program poslal rámec, který začíná těmito bajty (z auditu; kopie, protože
+        // záznamy přidávají vlákna fondu)
         private int Odeslano(string ramec)
         {
-            return Pole<List<string>>("Audit").Count(z => z.Contains("|Odchozí|" + ramec + " "));
+            return Pole<List<string>>("Audit").ToArray().Count(z => z.Contains("|Odchozí|" + ramec + " "));
         }
 
         private DataGridViewRow Radek(string grid, int sloupec, string text)
