@@ -141,7 +141,7 @@ namespace ElektrickePohony
             if (textBoxParametry.Text.Last().ToString() == ",")
                 textBoxParametry.Text += "0";
             // A paste or a digit typed before the minus can leave text that is no number, e.g. "1,2,3".
-            if (!float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out _))
+            if (!float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out float hodnota))
             {// parametr není číslo
                 MessageBox.Show(bCZ ? "Parametr musí být číslo." : "Parameter must be a number.", bCZ ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -149,9 +149,9 @@ namespace ElektrickePohony
             // With conversion active the user types in converted units, and Convert turns the
             // entry back into the stored value. Load does the reverse with ConvertBack.
             if (und.prevod && g_Pohon.Pohon["je"] == 1)
-                valResult = cmd.SetValue(g_Pohon.Convert(cmd.GetCmdName(), float.Parse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"))));
+                valResult = cmd.SetValue(g_Pohon.Convert(cmd.GetCmdName(), hodnota));
             else
-                valResult = cmd.SetValue(float.Parse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs")));
+                valResult = cmd.SetValue(hodnota);
             // On a rejected value the dialog stays open so the user can correct it.
             if (valResult.ok)
                 DialogResult = DialogResult.OK;
