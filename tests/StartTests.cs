@@ -81,38 +81,23 @@ namespace ElektrickePohony.Tests
             }
         }
 
-        [Fact]
-        public void NepovedeneStazeniAktualizaceOknoZnovuPovoli()
+        [Theory]
+        [InlineData(false, "Chyba|Nepodařilo se stáhnou novou verzi.")]
+        [InlineData(true, "Chyba|Nepodařilo se spustit instalátor nové verze:")]
+        public void NepovedenaAktualizaceOknoZnovuPovoli(bool sInstalatorem, string zprava)
         {
-            // Server nabízí novější verzi, ale instalátor na něm chybí
-            Process server = SpustServer(SlozkaSVerzi("9.9.9.9"));
-            try
-            {
-                Config.Default["progUpozorneniAktualizace"] = true;
-                odpovedAno = true;
-                Otevri(null, true);
-                Cekej(() => zpravy.Any(z => z.StartsWith("Chyba|Nepodařilo se stáhnou novou verzi.")));
-                Assert.True(form.Enabled);
-            }
-            finally
-            {
-                ZastavServer(server);
-            }
-        }
-
-        [Fact]
-        public void NespustenyInstalatorOknoZnovuPovoli()
-        {
-            // Instalátor se stáhne (složka Temp musí existovat), ale Mono jej spustit neumí
+            // Bez instalátoru selže stažení; s ním se instalátor stáhne (složka Temp musí
+            // existovat), ale Mono jej spustit neumí
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Temp"));
-            Process server = SpustServer(Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/update")));
+            Process server = SpustServer(sInstalatorem ? Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/update")) : SlozkaSVerzi("9.9.9.9"));
             try
             {
                 Config.Default["progUpozorneniAktualizace"] = true;
                 odpovedAno = true;
                 Otevri(null, true);
-                Cekej(() => form.Enabled);
-                Assert.StartsWith("Chyba|Nepodařilo se spustit instalátor nové verze:", zpravy.Last());
+                Cekej(() => zpravy.Any(z => z.StartsWith(zprava)));
+                Assert.True(form.Enabled);
+                Assert.StartsWith(zprava, zpravy.Last());
             }
             finally
             {
