@@ -12,13 +12,11 @@ namespace ElektrickePohony
         [STAThread]
         static void Main(string[] args)
         {
-            // The first command line argument, or null when there is none, is passed to the main
-            // form.
-            string InfoDisplayArg = args.FirstOrDefault();
-
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1(InfoDisplayArg));
+            // The first command line argument, the file to open, or null when there is none, is
+            // passed to the main form.
+            Application.Run(new Form1(args.FirstOrDefault()));
         }
     }
 }
