@@ -160,11 +160,7 @@ namespace ElektrickePohony
             {
                 byte[] cmd_fin = cmd.Prepend(deskaAdresa).ToArray();
 
-                // VypocitejCRC increments every byte of the array it gets, so it works on a copy.
-                // Otherwise cmd_fin would be sent with altered bytes.
-                byte[] p = new byte[cmd_fin.Length];
-                cmd_fin.CopyTo(p, 0);
-                byte[] pole_crc = this.VypocitejCRC(p);
+                byte[] pole_crc = this.VypocitejCRC(cmd_fin);
 
                 cmd_fin = cmd_fin.Append(pole_crc[0]).ToArray();
                 cmd_fin = cmd_fin.Append(pole_crc[1]).ToArray();
@@ -339,9 +335,7 @@ namespace ElektrickePohony
 
             for (int i = 0; i < data_.Length; i++)
             {
-                // The post-increment changes the caller's array after its original byte has been
-                // XORed in. That is why callers pass a copy or a temporary list.
-                u16CRC = (ushort)((u16CRC ^ (uint)(data_[i]++)));
+                u16CRC = (ushort)(u16CRC ^ data_[i]);
 
                 for (int j = 0; j < 8; j++)
                 {
