@@ -43,8 +43,8 @@ namespace ElektrickePohony
 
             Data = new List<byte>()
             {
-                (byte)0x11,
-                (byte)0x42
+                0x11,
+                0x42
             };
 
             // 8 data bits, no parity, one stop bit. Reads and writes time out after one second.
@@ -176,7 +176,6 @@ namespace ElektrickePohony
                 if(form1.nastaveni.Get<bool>("komZapisDoAuditu") == true)
                 {
                     Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), true, cmd_fin); });
-                    ;
                 }
 
 
@@ -220,17 +219,16 @@ namespace ElektrickePohony
                     spatnyTelegram = true;
 
 
-                int pocetBytuSrandame = Data.Count();
                 // The audit runs later on the thread pool, so it gets a copy of this reply.
                 byte[] prijato = Data.ToArray();
 
                 // povinně musí být víc jak dva byty v návratu
-                if (pocetBytuSrandame > 2)
+                if (Data.Count > 2)
                 {
                     // Toto je Error navrat
-                    if (Data[1] == 1 || Data[1] == 2 || Data[1] == 3 || Data[1] == 4 || Data[1] == 128 || Data[1] == 194)
+                    if (Data[1] == 1 || Data[1] == 2 || Data[1] == 3 || Data[1] == 4 || Data[1] == 0x80 || Data[1] == 0xC2)
                     {
-                        if (Data[1] == 194)
+                        if (Data[1] == 0xC2)
                             ChybaMsg = utils.ChybaKodNaText(Data[2], form1.bCZ);
 
                         // valim error :)
@@ -259,16 +257,16 @@ namespace ElektrickePohony
                         Task.Run(() => { form1.ZapisDoAuditu(DateTime.Now.ToString("HH:mm:ss"), false, prijato); });
                 }
 
-                List<byte> log = new List<byte>();
+                List<byte> bezCRC = new List<byte>();
 
                 // The CRC covers every byte except the last two, which hold the received CRC.
                 for (int i = 0; i < Data.Count - 2; i++)
                 {
-                    log.Add(Data[i]);
+                    bezCRC.Add(Data[i]);
                 }
 
 
-                CRC = VypocitejCRC(log.ToArray());
+                CRC = VypocitejCRC(bezCRC.ToArray());
             }
 
 
@@ -329,8 +327,7 @@ namespace ElektrickePohony
         /// <returns>Vrací pole byte's</returns>
         private byte[] VypocitejCRC(byte[] data_)
         {
-            // CRC-16 as used by Modbus: start value 0xFFFF and reflected polynomial 0xA001
-            // (40961).
+            // CRC-16 as used by Modbus: start value 0xFFFF and reflected polynomial 0xA001.
             ushort u16CRC = 0xFFFF;
 
             for (int i = 0; i < data_.Length; i++)
@@ -342,7 +339,7 @@ namespace ElektrickePohony
                     if ((u16CRC & 0x0001) != 0)
                     {
                         u16CRC >>= 1;
-                        u16CRC ^= 40961;
+                        u16CRC ^= 0xA001;
                     }
                     else u16CRC >>= 1;
                 }
