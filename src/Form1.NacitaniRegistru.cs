@@ -78,8 +78,7 @@ namespace ElektrickePohony
 								if (RegistrSekvencerMode != -1 && RegistrEEPROMLoad != -1 && RegistrEEPROMSave != -1) break;
 								// Progress is a percentage of the current limit; the limit must
 								// stay above 1 to avoid division by zero.
-								var p = (((j * 100) / (i - 1)));
-								toolStripProgressBarPohon.Value = p;
+								toolStripProgressBarPohon.Value = j * 100 / (i - 1);
 							}
 						}
 					}
@@ -109,10 +108,10 @@ namespace ElektrickePohony
 			{
 				byte idx = 0;
 				byte idx2 = 0;
-				var num = Convert.ToInt32(utils.PrevedData(deska.Data.ToArray(), 2, 2));
-				int x = 0;
-				int y = num;
-				for (int i = 0; i < num; i++)
+				var pocet = Convert.ToInt32(utils.PrevedData(deska.Data.ToArray(), 2, 2));
+				int zpracovano = 0;
+				int puvodniPocet = pocet;
+				for (int i = 0; i < pocet; i++)
 				{
 					idx2 = (byte)(i >> 8);
 					idx = (byte)(i & 0x00FF);
@@ -124,20 +123,20 @@ namespace ElektrickePohony
 						{
 							if (deska.Data[2] == 0x02)
 							{
-								if (num > 0x03E8) break;
+								if (pocet > 0x03E8) break;
 								// Same jump as in the sequencer scan: i is set to k - 1 so the
 								// loop's i++ lands exactly on the next multiple of 100; for
-								// example at i = 237 or i = 200 the scan resumes at 300 and num
+								// example at i = 237 or i = 200 the scan resumes at 300 and pocet
 								// grows by 300.
 								var k = (i / 100 + 1) * 100;
-								num += k;
+								pocet += k;
 								i = k - 1;
 								continue;
 							}
 						}
 						catch (Exception ex) { }
 
-						x++;
+						zpracovano++;
 						string name = "";
 						for (int j = deska.Data.Count - 3; j > 2; j--)
 						{
@@ -161,13 +160,13 @@ namespace ElektrickePohony
 							// Registers whose value still cannot be read are skipped and get no
 							// row, so grid rows and register indices need not line up.
 							if (deska.Data.Count == 0) continue;
-							var pom = utils.ZiskejDatovyTyp(deska.Data.ToArray());
-							var hodnota = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(pom), pom);
+							var datovyTyp = utils.ZiskejDatovyTyp(deska.Data.ToArray());
+							var hodnota = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(datovyTyp), datovyTyp);
 
 							if (hodnota == null) continue;
 							// Type 0x44 values are rebuilt from payload bytes 3 to 6 as a hex
 							// string, each byte padded to two digits, and converted to a float.
-							if (pom == 0x44)
+							if (datovyTyp == 0x44)
 							{
 								var hexValue = "";
 								hexValue += (deska.Data.ToArray()[3].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[3].ToString("X") : deska.Data.ToArray()[3].ToString("X"));
@@ -178,7 +177,7 @@ namespace ElektrickePohony
 							}
 							// A type 0x48 value that prints in exponent notation is converted
 							// again with the extra false argument, reading 8 bytes.
-							if (hodnota.ToString().Contains("E") && pom == 0x48)
+							if (hodnota.ToString().Contains("E") && datovyTyp == 0x48)
 								hodnota = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
 							deska.PosliDataAZpracujOdpoved(new byte[] { 0x46, idx2, idx }, false, 50);
 							while (!deska.DataPripravena) { Thread.Sleep(1); }
@@ -196,7 +195,7 @@ namespace ElektrickePohony
 							{
 								TimeSpan t = TimeSpan.FromMilliseconds(Double.Parse(hodnota.ToString()));
 								string vypisWorkingTime = string.Format(bCZ ? "{0} dní {1}:{2}:{3}" : "{0} days {1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
-								var nr = new Registr(i, name, vypisWorkingTime, atributy, pom);
+								var nr = new Registr(i, name, vypisWorkingTime, atributy, datovyTyp);
 								if (!Registry.ContainsKey(i))
 								{
 									Registry.Add(i, nr);
@@ -215,7 +214,7 @@ namespace ElektrickePohony
 									name = name.Replace('�', '°');
 								if (name == "Save Data")
 									saveData = i;
-								var nr = new Registr(i, name, hodnota.ToString(), atributy, pom);
+								var nr = new Registr(i, name, hodnota.ToString(), atributy, datovyTyp);
 								if (!Registry.ContainsKey(i))
 								{
 									Registry.Add(i, nr);
@@ -227,10 +226,10 @@ namespace ElektrickePohony
 								dataGridViewRegistry.Rows.Add(new object[] { i, name, hodnota, atributy[0].ToString(), atributy[1].ToString(), atributy[2].ToString(), atributy[3].ToString() });
 							}
 						}
-						// Progress counts only registers actually processed (x) against the
-						// initial count y, minus one (at least 1). Registers of the later groups
-						// push it past 100, so it is kept within the bar's range.
-						var progress = (((x * 100) / Math.Max(1, y - 1)) - 1);
+						// Progress counts only registers actually processed (zpracovano) against
+						// the initial count puvodniPocet, minus one (at least 1). Registers of the
+						// later groups push it past 100, so it is kept within the bar's range.
+						var progress = (((zpracovano * 100) / Math.Max(1, puvodniPocet - 1)) - 1);
 						toolStripProgressBarPohon.Value = Math.Max(0, Math.Min(progress, 100));
 					}
 				}
@@ -251,8 +250,8 @@ namespace ElektrickePohony
 			// Refreshes the registers already loaded, in the dictionary's key order. Grid row i is
 			// assumed to belong to the i-th key, which holds only if rows were added in that same
 			// order.
-			var num = Registry.Keys.Count();
-			for (int i = 0; i < num; i++)
+			var pocet = Registry.Keys.Count();
+			for (int i = 0; i < pocet; i++)
 			{
                 int registr_idx = Registry.Keys.ToArray()[i];
                 idx2 = (byte)(registr_idx >> 8);
@@ -282,8 +281,8 @@ namespace ElektrickePohony
 					// type is read from the reply afterwards.
 					var hodnota = utils.PrevedData(deska.Data.ToArray(), 0, 0);
 					if (hodnota == null) continue;
-					var pom = utils.ZiskejDatovyTyp(deska.Data.ToArray());
-					if (pom == 0x44)
+					var datovyTyp = utils.ZiskejDatovyTyp(deska.Data.ToArray());
+					if (datovyTyp == 0x44)
 					{
 						var hexValue = "";
 						hexValue += (deska.Data.ToArray()[3].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[3].ToString("X") : deska.Data.ToArray()[3].ToString("X"));
@@ -292,7 +291,7 @@ namespace ElektrickePohony
 						hexValue += (deska.Data.ToArray()[6].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[6].ToString("X") : deska.Data.ToArray()[6].ToString("X"));
 						hodnota = utils.ConvertHexToSingle(hexValue);
 					}
-					if (hodnota.ToString().Contains("E") && pom == 0x48)
+					if (hodnota.ToString().Contains("E") && datovyTyp == 0x48)
 						hodnota = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
 					deska.PosliDataAZpracujOdpoved(new byte[] { 0x46, idx2, idx }, false, 50);
 					while (!deska.DataPripravena) { Thread.Sleep(1); }
@@ -306,7 +305,7 @@ namespace ElektrickePohony
 					{
 						TimeSpan t = TimeSpan.FromMilliseconds(Double.Parse(hodnota.ToString()));
 						var vypisWorkingTime = string.Format(bCZ ? "{0} dní {1}:{2}:{3}" : "{0} days {1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
-						var noveRegistry = new Registr(registr_idx, reg, vypisWorkingTime, atributy, pom);
+						var noveRegistry = new Registr(registr_idx, reg, vypisWorkingTime, atributy, datovyTyp);
 						Registry.Where(x => x.Key == registr_idx).ToList().ForEach(x => Registry[x.Key] = noveRegistry);
                         dataGridViewRegistry.Rows[i].Cells[2].Value = vypisWorkingTime;
 						dataGridViewRegistry.Rows[i].Cells[3].Value = atributy[0].ToString();
@@ -318,7 +317,7 @@ namespace ElektrickePohony
 					{
 						if (reg.Contains("�"))
 							reg = reg.Replace('�', '°');
-                        var noveRegistry = new Registr(registr_idx, reg, hodnota.ToString(), atributy, pom);
+                        var noveRegistry = new Registr(registr_idx, reg, hodnota.ToString(), atributy, datovyTyp);
                         Registry.Where(x => x.Key == registr_idx).ToList().ForEach(x => Registry[x.Key] = noveRegistry);
                     dataGridViewRegistry.Rows[i].Cells[2].Value = hodnota.ToString();
 						dataGridViewRegistry.Rows[i].Cells[3].Value = atributy[0].ToString();
@@ -327,9 +326,8 @@ namespace ElektrickePohony
 						dataGridViewRegistry.Rows[i].Cells[6].Value = atributy[3].ToString();
 					}
 				}
-				// With exactly one register loaded, num - 1 is zero, so it divides by 1.
-				var progress = ((i * 100) / Math.Max(1, num - 1));
-				toolStripProgressBarPohon.Value = progress;
+				// With exactly one register loaded, pocet - 1 is zero, so it divides by 1.
+				toolStripProgressBarPohon.Value = i * 100 / Math.Max(1, pocet - 1);
 			}
 			toolStripProgressBarPohon.Value = 100;
 			StatusNeaktivni(bCZ ? "Přenačítám registry" : "Reloading registers");
@@ -346,8 +344,8 @@ namespace ElektrickePohony
 			toolStripProgressBarPohon.Value = 10;
 			// Does nothing unless registers have been loaded; idx_registr must be a key of
 			// Registry because its stored attributes are reused rather than read again.
-			int num = Registry.Keys.Count();
-			if (num > 0)
+			int pocet = Registry.Keys.Count();
+			if (pocet > 0)
 			{
 				idx2 = (byte)(idx_registr >> 8);
 				idx = (byte)(idx_registr & 0x00FF);
@@ -377,10 +375,10 @@ namespace ElektrickePohony
 					}
 					toolStripProgressBarPohon.Value = 50;
 
-					byte pom;
+					byte datovyTyp;
 					try
 					{
-						pom = utils.ZiskejDatovyTyp(deska.Data.ToArray());
+						datovyTyp = utils.ZiskejDatovyTyp(deska.Data.ToArray());
 					}
 					catch (Exception ex)
 					{
@@ -389,7 +387,7 @@ namespace ElektrickePohony
 						StatusNeaktivni(bCZ ? "Přenačítám hodnotu registru" : "Reloading register value");
 						return;
 					}
-					if (pom == 0x44)
+					if (datovyTyp == 0x44)
 					{
 						var hexValue = "";
 						hexValue += (deska.Data.ToArray()[3].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[3].ToString("X") : deska.Data.ToArray()[3].ToString("X"));
@@ -398,7 +396,7 @@ namespace ElektrickePohony
 						hexValue += (deska.Data.ToArray()[6].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[6].ToString("X") : deska.Data.ToArray()[6].ToString("X"));
 						hodnota = utils.ConvertHexToSingle(hexValue);
 					}
-					if (hodnota.ToString().Contains("E") && pom == 0x48)
+					if (hodnota.ToString().Contains("E") && datovyTyp == 0x48)
 						hodnota = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
 					// The name is taken from the grid row, so index must be the row showing
 					// idx_registr.
@@ -407,7 +405,7 @@ namespace ElektrickePohony
 					{
 						TimeSpan t = TimeSpan.FromMilliseconds(Double.Parse(hodnota.ToString()));
 						string vypisWorkingTime = string.Format(bCZ ? "{0} dní {1}:{2}:{3}" : "{0} days {1}:{2}:{3}", t.Days, t.Hours, t.Minutes,t.Seconds);
-						var noveRegistry = new Registr(idx_registr, reg, vypisWorkingTime, Registry[idx_registr].Atributy, pom);
+						var noveRegistry = new Registr(idx_registr, reg, vypisWorkingTime, Registry[idx_registr].Atributy, datovyTyp);
 
 						Registry.Where(x => x.Key == idx_registr).ToList().ForEach(x => Registry[x.Key] = noveRegistry);
                         dataGridViewRegistry.Rows[index].Cells[2].Value = vypisWorkingTime;
@@ -420,7 +418,7 @@ namespace ElektrickePohony
 					{
 						if (reg.Contains("�"))
 							reg = reg.Replace('�', '°');
-						var noveRegistry = new Registr(idx_registr, reg, hodnota.ToString(), Registry[idx_registr].Atributy, pom);
+						var noveRegistry = new Registr(idx_registr, reg, hodnota.ToString(), Registry[idx_registr].Atributy, datovyTyp);
                         Registry.Where(x => x.Key == idx_registr).ToList().ForEach(x => Registry[x.Key] = noveRegistry);
                         dataGridViewRegistry.Rows[index].Cells[2].Value = hodnota.ToString();
 						dataGridViewRegistry.Rows[index].Cells[3].Value = Registry[idx_registr].Atributy[0].ToString();
@@ -559,8 +557,7 @@ namespace ElektrickePohony
 				else
 					SekvencerPrikazy.Add(i, g_Prikazy.NewPrikaz("NOP"));
 				dataGridViewSekvencer.Rows.Insert(i, new object[] { i.ToString(), "NOP" });
-				var progress = ((i * 100) / (200 - 1));
-				toolStripProgressBarPohon.Value = progress;
+				toolStripProgressBarPohon.Value = i * 100 / (200 - 1);
 			}
 		}
 		/*
@@ -580,23 +577,23 @@ namespace ElektrickePohony
 				}
 				if (SekvencerPrikazy[i].GetCmd().HasValue())
 				{
-					var pom = SekvencerPrikazy[i].GetCmd().GetUnits();
+					var jednotky = SekvencerPrikazy[i].GetCmd().GetUnits();
 					// The converted value is shown first with the drive's unit, followed by the
 					// raw value in brackets; this happens only when the command supports
 					// conversion and the drive flag "je" is 1.
-					if (pom.prevod && g_Pohon.Pohon["je"] == 1)
+					if (jednotky.prevod && g_Pohon.Pohon["je"] == 1)
 					{
 						if (bCZ)
-							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2).ToString() + " " + pom.po_prevodu_cz + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + pom.normalni_cz + ")";
+							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2).ToString() + " " + jednotky.po_prevodu_cz + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + jednotky.normalni_cz + ")";
 						else
-							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2).ToString() + " " + pom.po_prevodu_en + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + pom.normalni_en + ")";
+							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2).ToString() + " " + jednotky.po_prevodu_en + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + jednotky.normalni_en + ")";
 					}
-					else if (!string.IsNullOrEmpty(pom.normalni_cz))
+					else if (!string.IsNullOrEmpty(jednotky.normalni_cz))
 					{
 						if (bCZ)
-							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + pom.normalni_cz;
+							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + jednotky.normalni_cz;
 						else
-							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + pom.normalni_en;
+							dataGridViewSekvencer.Rows[i].Cells[2].Value = Math.Round(SekvencerPrikazy[i].GetValue(), 2).ToString() + " " + jednotky.normalni_en;
 					}
 					else
 					{
