@@ -17,51 +17,49 @@ namespace ElektrickePohony
         {
             // The dialog gets the row index and the current command of that row. Its result is
             // read only when it closes with OK.
-            UpravaRadku UpravaRadku = new UpravaRadku(dataGridViewSekvencer.CurrentCell.RowIndex, SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex]);
+            UpravaRadku uprava = new UpravaRadku(dataGridViewSekvencer.CurrentCell.RowIndex, SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex]);
 
-            if (UpravaRadku.ShowDialog() == DialogResult.OK)
+            if (uprava.ShowDialog() == DialogResult.OK)
             {
                 // The row's command is replaced by a new instance for the chosen name, and the
                 // value is copied onto it afterwards. If the command type changes, the old
                 // instance never keeps a value that does not fit it.
-                SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex] = g_Prikazy.NewPrikaz(UpravaRadku.cmd.GetCmdName());
-                SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex].SetValue(UpravaRadku.cmd.GetValue());
-                dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[1].Value = UpravaRadku.cmd.GetCmdName();
-                if (UpravaRadku.cmd.GetCmd().HasValue())
+                SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex] = g_Prikazy.NewPrikaz(uprava.cmd.GetCmdName());
+                SekvencerPrikazy[dataGridViewSekvencer.CurrentCell.RowIndex].SetValue(uprava.cmd.GetValue());
+                dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[1].Value = uprava.cmd.GetCmdName();
+                if (uprava.cmd.GetCmd().HasValue())
                 {
-                    Jednotky ju = UpravaRadku.cmd.GetCmd().GetUnits();
+                    Jednotky jednotky = uprava.cmd.GetCmd().GetUnits();
 
                     // The converted units are shown first, with the raw value in brackets. This
                     // happens only when the unit has a conversion and an actuator order code has
                     // been built ("je" == 1).
-                    if (ju.prevod && g_Pohon.Pohon["je"] == 1)
+                    if (jednotky.prevod && g_Pohon.Pohon["je"] == 1)
                     {
                         if (bCZ)
-
-
                             dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[2].Value = 
-                                Math.Round(g_Pohon.ConvertBack(UpravaRadku.cmd.GetCmdName(), UpravaRadku.cmd.GetValue()), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + 
-                                ju.po_prevodu_cz + " (" + Math.Round(UpravaRadku.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
-                                ju.normalni_cz + ")";
+                                Math.Round(g_Pohon.ConvertBack(uprava.cmd.GetCmdName(), uprava.cmd.GetValue()), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + 
+                                jednotky.po_prevodu_cz + " (" + Math.Round(uprava.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
+                                jednotky.normalni_cz + ")";
                         else
                             dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[2].Value =
-                                Math.Round(g_Pohon.ConvertBack(UpravaRadku.cmd.GetCmdName(), UpravaRadku.cmd.GetValue()), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
-                                ju.po_prevodu_en + " (" + Math.Round(UpravaRadku.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
-                                ju.normalni_en + ")";
+                                Math.Round(g_Pohon.ConvertBack(uprava.cmd.GetCmdName(), uprava.cmd.GetValue()), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
+                                jednotky.po_prevodu_en + " (" + Math.Round(uprava.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " +
+                                jednotky.normalni_en + ")";
                     }
                     else
-                    if (!String.IsNullOrEmpty(ju.normalni_cz))
+                    if (!String.IsNullOrEmpty(jednotky.normalni_cz))
                     {
                         if (bCZ) dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[2].Value =
-                            Math.Round(UpravaRadku.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + ju.normalni_cz;
+                            Math.Round(uprava.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + jednotky.normalni_cz;
                         else
                             dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[2].Value =
-                                Math.Round(UpravaRadku.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + ju.normalni_en;
+                                Math.Round(uprava.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + jednotky.normalni_en;
                     }
                     else
                     {
                         dataGridViewSekvencer.Rows[dataGridViewSekvencer.CurrentCell.RowIndex].Cells[2].Value =
-                            Math.Round(UpravaRadku.cmd.GetValue(), 2).ToString((CultureInfo.GetCultureInfo("cs")));                                
+                            Math.Round(uprava.cmd.GetValue(), 2).ToString(CultureInfo.GetCultureInfo("cs"));
                     }
                 }
                 else
@@ -151,7 +149,7 @@ namespace ElektrickePohony
             {
                 try
                 {
-                    StreamWriter gb = new StreamWriter(saveFileDialogExport.FileName);
+                    StreamWriter zapisovac = new StreamWriter(saveFileDialogExport.FileName);
                     string pohon = " ";
                     if (g_Pohon.Pohon["je"] == 1)
                     {
@@ -160,17 +158,17 @@ namespace ElektrickePohony
                         // line is "name;description;actuator".
                         pohon = g_Pohon.Pohon["stoupani"] + "|" + g_Pohon.Pohon["typ"] + "|" + g_Pohon.Pohon["zdvih"] + "|" + g_Pohon.Pohon["pulzu"];
                     }
-                    gb.WriteLine("{0};{1};{2}", textBoxNazevProgramu.Text.ToString(), textBoxPopisekProgramu.Text.ToString(), pohon);
+                    zapisovac.WriteLine("{0};{1};{2}", textBoxNazevProgramu.Text, textBoxPopisekProgramu.Text, pohon);
                     foreach (DataGridViewRow item in dataGridViewSekvencer.Rows)
                     {
                         // Each row is written as "index;command;value". The value field is a space
                         // when the row's value cell is null.
                         if (item.Cells[2].Value != null)
-                            gb.WriteLine("{0};{1};{2}", item.Cells[0].Value.ToString(), item.Cells[1].Value.ToString(), SekvencerPrikazy[item.Index].GetConfigValue());
+                            zapisovac.WriteLine("{0};{1};{2}", item.Cells[0].Value.ToString(), item.Cells[1].Value.ToString(), SekvencerPrikazy[item.Index].GetConfigValue());
                         else
-                            gb.WriteLine("{0};{1}; ", item.Cells[0].Value.ToString(), item.Cells[1].Value.ToString());
+                            zapisovac.WriteLine("{0};{1}; ", item.Cells[0].Value.ToString(), item.Cells[1].Value.ToString());
                     }
-                    gb.Close();
+                    zapisovac.Close();
                 }
                 catch (Exception ex)
                 {
@@ -210,25 +208,24 @@ namespace ElektrickePohony
 
                     // Integer percent over the 0 to 199 range: i = 0 gives 0, i = 100 gives 50, i
                     // = 199 gives 100.
-                    int v1 = ((i) * 100) / (199);
-                    toolStripProgressBarPohon.Value = v1;
+                    toolStripProgressBarPohon.Value = i * 100 / 199;
                     continue;
                 }
 
                 // Command 0x43 reads one slot. The loop below blocks the UI thread in 1 ms steps
                 // until the board reports that data is ready, and it has no timeout.
-                deska.PosliDataAZpracujOdpoved(new byte[] { 0x43, (byte)(high), (byte)(low) }, false, 50);
+                deska.PosliDataAZpracujOdpoved(new byte[] { 0x43, high, low }, false, 50);
                 while (!deska.DataPripravena)
                     Thread.Sleep(1);
                 if (!deska.DataChyba)
                 {
-                    byte value = 0x00;
+                    byte kodPrikazu = 0x00;
                     byte[] cmdvalue = new byte[4] { 0x00, 0x00, 0x00, 0x00 };
                     try
                     {
                         // Data[3] is the command byte and Data[4] to Data[7] are its four value
                         // bytes. A short response leaves the zero defaults in place.
-                        value = deska.Data[3];
+                        kodPrikazu = deska.Data[3];
                         cmdvalue = new byte[] { deska.Data[4], deska.Data[5], deska.Data[6], deska.Data[7] };
                     }
                     catch (Exception)
@@ -255,11 +252,11 @@ namespace ElektrickePohony
 
                     if (SekvencerPrikazy.ContainsKey(i))
                     {
-                        SekvencerPrikazy[i] = g_Prikazy.NewPrikaz(g_Prikazy.GetPrikazName(value));
+                        SekvencerPrikazy[i] = g_Prikazy.NewPrikaz(g_Prikazy.GetPrikazName(kodPrikazu));
                     }
                     else
                     {
-                        SekvencerPrikazy.Add(i, g_Prikazy.NewPrikaz(g_Prikazy.GetPrikazName(value)));
+                        SekvencerPrikazy.Add(i, g_Prikazy.NewPrikaz(g_Prikazy.GetPrikazName(kodPrikazu)));
                     }
 
                     // The value bytes are stored only for commands that take a value. Other rows
@@ -267,28 +264,28 @@ namespace ElektrickePohony
                     if (SekvencerPrikazy[i].GetCmd().HasValue())
                     {
                         SekvencerPrikazy[i].SetValue(cmdvalue);
-                        Jednotky ju = SekvencerPrikazy[i].GetCmd().GetUnits();
+                        Jednotky jednotky = SekvencerPrikazy[i].GetCmd().GetUnits();
 
-                        if (ju.prevod && g_Pohon.Pohon["je"] == 1)
+                        if (jednotky.prevod && g_Pohon.Pohon["je"] == 1)
                         {
                             if (bCZ)
                                 dataGridViewSekvencer.Rows[i].Cells[2].Value =
                                     Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2) + " " +
-                                    ju.po_prevodu_cz + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + ju.normalni_cz + ")";
+                                    jednotky.po_prevodu_cz + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + jednotky.normalni_cz + ")";
                             else
                                 dataGridViewSekvencer.Rows[i].Cells[2].Value =
                                     Math.Round(g_Pohon.ConvertBack(SekvencerPrikazy[i].GetCmdName(), SekvencerPrikazy[i].GetValue()), 2) + " " +
-                                    ju.po_prevodu_en + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + ju.normalni_en + ")";
+                                    jednotky.po_prevodu_en + " (" + Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + jednotky.normalni_en + ")";
                         }
                         else
-                        if (!String.IsNullOrEmpty(ju.normalni_cz))
+                        if (!String.IsNullOrEmpty(jednotky.normalni_cz))
                         {
                             if (bCZ)
                                 dataGridViewSekvencer.Rows[i].Cells[2].Value =
-                                    Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + ju.normalni_cz;
+                                    Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + jednotky.normalni_cz;
                             else
                                 dataGridViewSekvencer.Rows[i].Cells[2].Value =
-                                    Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + ju.normalni_en;
+                                    Math.Round(SekvencerPrikazy[i].GetValue(), 2) + " " + jednotky.normalni_en;
                         }
                         else
                         {
@@ -302,8 +299,7 @@ namespace ElektrickePohony
                     }
                 }
 
-                int v = ((i) * 100) / (199);
-                toolStripProgressBarPohon.Value = v;
+                toolStripProgressBarPohon.Value = i * 100 / 199;
             }
             toolStripProgressBarPohon.Value = 100;
             StatusNeaktivni(bCZ ? "Načítám program" : "Loading program");
@@ -341,8 +337,6 @@ namespace ElektrickePohony
                 dataGridViewSekvencer.Rows[posledni + 1].Cells[1].Value = "END_OF_COMMAND";
             }
 
-            low = 0;
-            high = 0;
             StatusAktivni(bCZ ? "Nahrávám program" : "Writing program");
             for (int i = 0; i < 200; i++)
             {
@@ -363,10 +357,10 @@ namespace ElektrickePohony
 
                     // Write frame: 0x44, slot high, slot low, command byte, four value bytes.
                     // Commands without a value send four zero bytes.
-                    deska.PosliDataAZpracujOdpoved(new byte[] { 0x44, (byte)high, (byte)low, SekvencerPrikazy[i].GetCmdNameByte(), value[0], value[1], value[2], value[3] }, false, 50);
+                    deska.PosliDataAZpracujOdpoved(new byte[] { 0x44, high, low, SekvencerPrikazy[i].GetCmdNameByte(), value[0], value[1], value[2], value[3] }, false, 50);
                 }
                 else
-                    deska.PosliDataAZpracujOdpoved(new byte[] { 0x44, (byte)high, (byte)low, SekvencerPrikazy[i].GetCmdNameByte(), 0x00, 0x00, 0x00, 0x00 }, false, 50);
+                    deska.PosliDataAZpracujOdpoved(new byte[] { 0x44, high, low, SekvencerPrikazy[i].GetCmdNameByte(), 0x00, 0x00, 0x00, 0x00 }, false, 50);
                 while (!deska.DataPripravena)
                     Thread.Sleep(1);
                 //Zde nějaký error-check uložených dat. 
@@ -382,8 +376,7 @@ namespace ElektrickePohony
                         return false;
                     }
 
-                    int v = ((i) * 100) / (199);
-                    toolStripProgressBarPohon.Value = v;
+                    toolStripProgressBarPohon.Value = i * 100 / 199;
 
                     // When "sekNenahravatZaEOC" is on, the slots after END_OF_COMMAND are left as
                     // they are on the board.
@@ -423,9 +416,8 @@ namespace ElektrickePohony
             // its values are not converted ("je" = 0).
             if (typ == 3)
             {
-                g_Pohon.Pohon.Add("typ", 3.6666667461395264);
-                g_Pohon.Pohon.Add("pulzu", 4027.699951171875);
-                
+                g_Pohon.Pohon.Add("typ", 11f / 3f);
+                g_Pohon.Pohon.Add("pulzu", 4027.7f);
             }
             else
                 g_Pohon.Pohon["je"] = 0;
@@ -533,11 +525,11 @@ namespace ElektrickePohony
                 //Prevest deska.data na spravny format
                 if (deska.Data.Count == 0)
                     return false;
-                byte DatovyTyp1 = utils.ZiskejDatovyTyp(deska.Data.ToArray());
-                object ret = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(DatovyTyp1), DatovyTyp1, true);
-                if (ret == null)
+                byte datovyTyp = utils.ZiskejDatovyTyp(deska.Data.ToArray());
+                object hodnota = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(datovyTyp), datovyTyp, true);
+                if (hodnota == null)
                     return false;
-                odpoved = (bool)ret;
+                odpoved = (bool)hodnota;
             }
             return odpoved;
         }
