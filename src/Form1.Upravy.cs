@@ -23,8 +23,8 @@ namespace ElektrickePohony
         }
         private void buttonObjKodPosledni_Click(object sender, EventArgs e)
         {
-            string poho = Config.Default.pohon;
-            if (poho == "")
+            string kod = Config.Default.pohon;
+            if (kod == "")
             {
                 MessageBox.Show(bCZ ? "Není zaznamenán žádný předchozí pohon." : "No previous port was saved.", bCZ ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -36,11 +36,11 @@ namespace ElektrickePohony
             // the motor type, 7 the connection, 8–9 the size and 10–13 the stroke. A code shorter
             // than 14 characters, or one with a non-digit in these places, throws here. Nothing in
             // this handler catches that.
-            int stoup = int.Parse(poho[3] + "" + poho[4]);
-            int typ = int.Parse(poho[5] + "" + poho[6]);
-            int pripo = int.Parse(poho[7] + "");
-            int velik = int.Parse(poho[8] + "" + poho[9]);
-            int zdvih = int.Parse(poho[10] + "" + poho[11] + "" + poho[12] + "" + poho[13]);
+            int stoup = int.Parse(kod[3] + "" + kod[4]);
+            int typ = int.Parse(kod[5] + "" + kod[6]);
+            int pripo = int.Parse(kod[7] + "");
+            int velik = int.Parse(kod[8] + "" + kod[9]);
+            int zdvih = int.Parse(kod[10] + "" + kod[11] + "" + kod[12] + "" + kod[13]);
 
             // "je" is set through the indexer and marks that an actuator is chosen. Other code
             // tests it for 1 before it reads the remaining keys.
@@ -56,8 +56,8 @@ namespace ElektrickePohony
             else
                 g_Pohon.Pohon["je"] = 0;
             g_Pohon.Pohon.Add("zdvih", Convert.ToDouble(zdvih));
-            kodPohonu = poho;
-            toolStripStatusLabelKodPohonu.Text = bCZ ? "Kód pohonu: " + poho : "Order code of actuator: " + poho;
+            kodPohonu = kod;
+            toolStripStatusLabelKodPohonu.Text = bCZ ? "Kód pohonu: " + kod : "Order code of actuator: " + kod;
             toolStripStatusLabelKodPohonu.ForeColor = Color.Green;
             comboBoxStoupani.SelectedItem = stoup.ToString("00");
             comboBoxTypMotoru.SelectedItem = typ.ToString("00");
@@ -376,17 +376,17 @@ namespace ElektrickePohony
                     string[] radek;
                     if (prvniRadek)
                     {
-                        string[] lines = line.Split(new char[] { (';') });
+                        string[] hlavicka = line.Split(new char[] { ';' });
                         // The header is used only when it has exactly three fields. In any other
                         // case pohonHod gets no "je" key, and the later lookup of pohonHod["je"]
                         // throws into the catch below.
-                        if (lines.Length == 3)
+                        if (hlavicka.Length == 3)
                         {
-                            textBoxNazevProgramu.Text = lines[0];
-                            textBoxPopisekProgramu.Text = lines[1];
-                            if (lines.Length > 2)
+                            textBoxNazevProgramu.Text = hlavicka[0];
+                            textBoxPopisekProgramu.Text = hlavicka[1];
+                            if (hlavicka.Length > 2)
                             {
-                                string[] pohonStr = lines[2].Split(new char[] { ('|') });
+                                string[] pohonStr = hlavicka[2].Split(new char[] { '|' });
                                 // Any number of actuator fields other than four means no actuator
                                 // was saved in the file. The parameters are then not read.
                                 if (pohonStr.Length != 4)
@@ -411,7 +411,7 @@ namespace ElektrickePohony
                         continue;
                     }
 
-                    radek = line.Split(new char[] { (';') });
+                    radek = line.Split(new char[] { ';' });
                     // A row line needs a row number, a command and a third field for the value. If
                     // the third field is missing, radek[2] throws, and a repeated row number makes
                     // Add throw. Either way the import stops at the catch, with part of the grid
@@ -633,8 +633,7 @@ namespace ElektrickePohony
                         }
                         // The progress bar is scaled over rows 0 to 199: row 100 gives 50 and row
                         // 199 gives 100.
-                        int stat = (i * 100) / 199;
-                        toolStripProgressBarPohon.Value = stat;
+                        toolStripProgressBarPohon.Value = i * 100 / 199;
 
                     }
                 }
