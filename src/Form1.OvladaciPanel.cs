@@ -21,12 +21,11 @@ namespace ElektrickePohony
 {
     public partial class Form1 : Form
     {
-        
-                        /// <summary>
-                        /// Async void: the caller does not wait for it, and an exception thrown
-                        /// here is not passed back to the caller.
-                        /// </summary>
-                        private async void OPPozicePrepocet(string data, Label self = null, string reg = null)
+        /// <summary>
+        /// Async void: the caller does not wait for it, and an exception thrown here is not passed
+        /// back to the caller.
+        /// </summary>
+        private async void OPPozicePrepocet(string data, Label self = null, string reg = null)
         {
             // Pokud mame origin shift pocitame rozdil
             string prepocet;
@@ -72,10 +71,10 @@ namespace ElektrickePohony
                     OPVycetPauza = false;
                     return;
                 }
-                // For data type 68 the value is rebuilt from reply bytes 3 to 6, each as two hex
+                // For data type 0x44 the value is rebuilt from reply bytes 3 to 6, each as two hex
                 // digits, most significant first, and converted to a float. Example: bytes 3F 80
                 // 00 00 give "3F800000".
-                if (datatyp == 68)
+                if (datatyp == 0x44)
                 {
                     string fHexString = "";
                     fHexString += deska.Data.ToArray()[3].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[3].ToString("X") : deska.Data.ToArray()[3].ToString("X");
@@ -84,11 +83,11 @@ namespace ElektrickePohony
                     fHexString += deska.Data.ToArray()[6].ToString("X").Length == 1 ? "0" + deska.Data.ToArray()[6].ToString("X") : deska.Data.ToArray()[6].ToString("X");
                     value = utils.ConvertHexToSingle(fHexString);
                 }
-                // A type 72 value whose text contains "E" is in exponent form, so it is read again
-                // with PrevedData's extra false argument before being used as a number.
-                if(value.ToString().Contains("E") && datatyp == 72)
+                // A type 0x48 value whose text contains "E" is in exponent form, so it is read
+                // again with PrevedData's extra false argument before being used as a number.
+                if(value.ToString().Contains("E") && datatyp == 0x48)
                 {
-                    value = utils.PrevedData(deska.Data.ToArray(), 8, 72, false);
+                    value = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
                 }
                 // The boxed value may be of any number type (an int, a float ...), so it is
                 // converted rather than cast.
@@ -207,7 +206,7 @@ namespace ElektrickePohony
         {
             // The register counts milliseconds. Example: 90061000 ms is shown as "1 days 1:1:1";
             // minutes and seconds are not zero-padded.
-            TimeSpan t = TimeSpan.FromMilliseconds(double.Parse(data.ToString()));
+            TimeSpan t = TimeSpan.FromMilliseconds(double.Parse(data));
             string cas_str = string.Format(bCZ ? "{0} dní {1}:{2}:{3}" : "{0} days {1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
             Invoke(new MethodInvoker(delegate ()
             {
@@ -436,7 +435,7 @@ namespace ElektrickePohony
                         {
                             try
                             {
-                                KeyValuePair<string, OvladaciPanelRegData> x = RegistryOvladaciPanel.Where(a => a.Value.RegIdx == -1).First();
+                                RegistryOvladaciPanel.Where(a => a.Value.RegIdx == -1).First();
                             }
                             catch (Exception)
                             {
@@ -470,7 +469,6 @@ namespace ElektrickePohony
             {
                 // Runs off the UI thread; the label updates rely on Invoke inside the handlers.
                 this.OPVyctiHodnoty();
-                return;
             });
         }
         private void toolStripComboBoxOPObnoveni_SelectedIndexChanged(object sender, EventArgs e)
@@ -555,9 +553,9 @@ namespace ElektrickePohony
                     OPVycetPauza = false;
                     return;
                 }
-                if (value_temp.ToString().Contains("E") && datatyp == 72)
+                if (value_temp.ToString().Contains("E") && datatyp == 0x48)
                 {
-                    value_temp = utils.PrevedData(deska.Data.ToArray(), 8, 72, false);
+                    value_temp = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
                 }
                 string value_normalized = value_temp.ToString().Replace("\0", "");
                 // Null characters are removed before parsing; text that is not a whole number
