@@ -173,37 +173,37 @@ namespace ElektrickePohony
                 return;
             }
 
-            ZkratkaConfig regUpravaKlavesnice1 = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava1");
-            ZkratkaConfig regUpravaKlavesnice2 = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava2");
-            ZkratkaConfig regVlozitPodKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod");
-            ZkratkaConfig regVymazatKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazat");
-            ZkratkaConfig regVymazatPodKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazatPod");
-            ZkratkaConfig regVlozitEOCKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitEOC");
+            ZkratkaConfig sekUpravaKlavesnice1 = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava1");
+            ZkratkaConfig sekUpravaKlavesnice2 = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava2");
+            ZkratkaConfig sekVlozitPodKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod");
+            ZkratkaConfig sekVymazatKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazat");
+            ZkratkaConfig sekVymazatPodKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazatPod");
+            ZkratkaConfig sekVlozitEOCKlavesnice = this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitEOC");
             ZkratkaConfig pressedKeys = new ZkratkaConfig(e.Control, e.Alt, e.Shift, (int)e.KeyCode);
 
-            if (pressedKeys.ToString() == regUpravaKlavesnice1.ToString() || pressedKeys.ToString() == regUpravaKlavesnice2.ToString())
+            if (pressedKeys.ToString() == sekUpravaKlavesnice1.ToString() || pressedKeys.ToString() == sekUpravaKlavesnice2.ToString())
             {
                 this.UpravaRadku();
             }
 
-            if (pressedKeys.ToString() == regVlozitPodKlavesnice.ToString())
+            if (pressedKeys.ToString() == sekVlozitPodKlavesnice.ToString())
             {
                 // Toolbar handlers are reused with null sender and args, so they must not read
                 // either.
                 this.toolStripButtonVlozitRadekPod_Click(null, null);
             }
 
-            if (pressedKeys.ToString() == regVymazatKlavesnice.ToString())
+            if (pressedKeys.ToString() == sekVymazatKlavesnice.ToString())
             {
                 this.toolStripButtonVymazat_Click(null, null);
             }
 
-            if (pressedKeys.ToString() == regVymazatPodKlavesnice.ToString())
+            if (pressedKeys.ToString() == sekVymazatPodKlavesnice.ToString())
             {
                 this.toolStripButtonVymazatPod_Click(null, null);
             }
 
-            if (pressedKeys.ToString() == regVlozitEOCKlavesnice.ToString())
+            if (pressedKeys.ToString() == sekVlozitEOCKlavesnice.ToString())
             {
                 this.toolStripButtonKonec_Click(null, null);
             }
@@ -300,8 +300,8 @@ namespace ElektrickePohony
                 }
 
                 byte datatype = utils.ZiskejDatovyTyp(deska.Data.ToArray());
-                object obj = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(datatype), datatype, true);
-                if (obj == null)
+                object hodnota = utils.PrevedData(deska.Data.ToArray(), utils.ZiskejDelku(datatype), datatype, true);
+                if (hodnota == null)
                 {
                     OPVycetPauza = false;
                     return;
@@ -317,19 +317,19 @@ namespace ElektrickePohony
                     hex += deska.Data.ToArray()[4].ToString("X").Length == 1 ? '0' + deska.Data.ToArray()[4].ToString("X") : deska.Data.ToArray()[4].ToString("X");
                     hex += deska.Data.ToArray()[5].ToString("X").Length == 1 ? '0' + deska.Data.ToArray()[5].ToString("X") : deska.Data.ToArray()[5].ToString("X");
                     hex += deska.Data.ToArray()[6].ToString("X").Length == 1 ? '0' + deska.Data.ToArray()[6].ToString("X") : deska.Data.ToArray()[6].ToString("X");
-                    obj = utils.ConvertHexToSingle(hex);
+                    hodnota = utils.ConvertHexToSingle(hex);
                 }
 
                 // When a 0x48 value prints with an "E", it is converted again with length 8 and
                 // the last flag false.
-                if (obj.ToString().Contains("E") && datatype == 0x48)
+                if (hodnota.ToString().Contains("E") && datatype == 0x48)
                 {
-                    obj = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
+                    hodnota = utils.PrevedData(deska.Data.ToArray(), 8, 0x48, false);
                 }
 
                 // The register must decode to a bool here; any other type throws
                 // InvalidCastException.
-                value = (bool)obj;
+                value = (bool)hodnota;
             }
 
             if (!value)
@@ -371,9 +371,8 @@ namespace ElektrickePohony
 
         private void tabControlLog_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            int pomX = e.TabPageIndex;
             // Tab 0 needs a connected board. Selection is cancelled when deska is null.
-            if (pomX == 0)
+            if (e.TabPageIndex == 0)
             {
                 if (deska == null)
                 {
@@ -402,7 +401,7 @@ namespace ElektrickePohony
         /// the ')'. Otherwise appends " (keybind)". This lets repeated calls update the tooltip
         /// without stacking. A ')' must follow the '('.
         /// </summary>
-        private string TextBezKeybindu(string txt, String keybind)
+        private string TextSKeybindem(string txt, String keybind)
         {
             if (txt.Contains("("))
             {
@@ -430,15 +429,15 @@ namespace ElektrickePohony
         /// </summary>
         private void DoplneniKeybinduDoTooltipu()
         {
-            this.toolStripButton1.ToolTipText = TextBezKeybindu(this.toolStripButton1.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava2").GetHumanReadable());
-            this.toolStripButton2.ToolTipText = TextBezKeybindu(this.toolStripButton2.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaObnoveniHodnot").GetHumanReadable());
-            this.toolStripButton3.ToolTipText = TextBezKeybindu(this.toolStripButton3.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaObnoveniRadku").GetHumanReadable());
-            this.toolStripButtonRegistersEditRowPreview.ToolTipText = TextBezKeybindu(this.toolStripButtonRegistersEditRowPreview.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava2").GetHumanReadable());
-            this.toolStripButtonEdit.ToolTipText = TextBezKeybindu(this.toolStripButtonEdit.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava2").GetHumanReadable());
-            this.toolStripButtonVlozitRadekPod.ToolTipText = TextBezKeybindu(this.toolStripButtonVlozitRadekPod.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable());
-            this.toolStripButtonVymazat.ToolTipText = TextBezKeybindu(this.toolStripButtonVymazat.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazat").GetHumanReadable());
-            this.toolStripButtonVymazatPod.ToolTipText = TextBezKeybindu(this.toolStripButtonVymazatPod.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazatPod").GetHumanReadable());
-            this.toolStripButtonKonec.ToolTipText = TextBezKeybindu(this.toolStripButtonKonec.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitEOC").GetHumanReadable());
+            this.toolStripButton1.ToolTipText = TextSKeybindem(this.toolStripButton1.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava2").GetHumanReadable());
+            this.toolStripButton2.ToolTipText = TextSKeybindem(this.toolStripButton2.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaObnoveniHodnot").GetHumanReadable());
+            this.toolStripButton3.ToolTipText = TextSKeybindem(this.toolStripButton3.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaObnoveniRadku").GetHumanReadable());
+            this.toolStripButtonRegistersEditRowPreview.ToolTipText = TextSKeybindem(this.toolStripButtonRegistersEditRowPreview.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("regKlavesovaZkratkaUprava2").GetHumanReadable());
+            this.toolStripButtonEdit.ToolTipText = TextSKeybindem(this.toolStripButtonEdit.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava1").GetHumanReadable() + ", " + this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaUprava2").GetHumanReadable());
+            this.toolStripButtonVlozitRadekPod.ToolTipText = TextSKeybindem(this.toolStripButtonVlozitRadekPod.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitPod").GetHumanReadable());
+            this.toolStripButtonVymazat.ToolTipText = TextSKeybindem(this.toolStripButtonVymazat.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazat").GetHumanReadable());
+            this.toolStripButtonVymazatPod.ToolTipText = TextSKeybindem(this.toolStripButtonVymazatPod.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVymazatPod").GetHumanReadable());
+            this.toolStripButtonKonec.ToolTipText = TextSKeybindem(this.toolStripButtonKonec.ToolTipText, this.nastaveni.Get<ZkratkaConfig>("sekKlavesovaZkratkaVlozitEOC").GetHumanReadable());
         }
 
         /// <summary>
