@@ -63,20 +63,20 @@ namespace ElektrickePohony
                 { "regPrenacistPredSloucenim", new Moznost { Prvek = this.checkBoxRegPrenacistPredSloucenim, DefaultniHodnota = true } },
                 { "regBarvaRozdiluVeSlouceni", new Moznost { Prvek = this.panelRegBarvaZvyrazneniSlouceni, DefaultniHodnota = Color.Orange } },
                 { "regPovolitKlavesoveZkratky", new Moznost { Prvek = this.checkBoxRegPovolitKlavesoveZkratky, DefaultniHodnota = true } },
-                { "regKlavesovaZkratkaUprava1", new Moznost { Prvek = this.buttonRegUprava1, DefaultniHodnota = new ZkratkaConfig(false, false, false, 13 /* ENTER */ )} },
-                { "regKlavesovaZkratkaUprava2", new Moznost { Prvek = this.buttonRegUprava2, DefaultniHodnota = new ZkratkaConfig(false, false, false, 32 /* SPACE */ ) } },
-                { "regKlavesovaZkratkaObnoveniHodnot", new Moznost { Prvek = this.buttonRegObnoveniHodnot, DefaultniHodnota = new ZkratkaConfig(true, false, false, 116 /* F5 */) } },
-                { "regKlavesovaZkratkaObnoveniRadku", new Moznost { Prvek = this.buttonRegObnoveniRadku, DefaultniHodnota = new ZkratkaConfig(false, false, false, 116 /* F5 */) } },
+                { "regKlavesovaZkratkaUprava1", new Moznost { Prvek = this.buttonRegUprava1, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Enter)} },
+                { "regKlavesovaZkratkaUprava2", new Moznost { Prvek = this.buttonRegUprava2, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Space) } },
+                { "regKlavesovaZkratkaObnoveniHodnot", new Moznost { Prvek = this.buttonRegObnoveniHodnot, DefaultniHodnota = new ZkratkaConfig(true, false, false, (int)Keys.F5) } },
+                { "regKlavesovaZkratkaObnoveniRadku", new Moznost { Prvek = this.buttonRegObnoveniRadku, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.F5) } },
                 { "sekDalsiRadekPoUprave", new Moznost { Prvek = this.checkBoxSekDalsiRadekPoUprave, DefaultniHodnota = true } },
                 { "sekZvyraznitJumpToLine", new Moznost {Prvek = this.checkBoxSekZvyraznitJumpToLine, DefaultniHodnota = true} },
                 { "sekZvyrazneniJumpToLine", new Moznost { Prvek = this.panelSekBarvaZvyrazneniJTL, DefaultniHodnota = Color.Yellow } },
                 { "sekPovolitKlavesoveZkratky", new Moznost { Prvek = this.checkBoxSekPovolitKlavesoveZkratky, DefaultniHodnota = true } },
-                { "sekKlavesovaZkratkaUprava1", new Moznost { Prvek = this.buttonSekUprava1, DefaultniHodnota = new ZkratkaConfig(false, false, false, 13 /* ENTER */ )} },
-                { "sekKlavesovaZkratkaUprava2", new Moznost { Prvek = this.buttonSekUprava2, DefaultniHodnota = new ZkratkaConfig(false, false, false, 32 /* SPACE */ )} },
-                { "sekKlavesovaZkratkaVlozitPod", new Moznost { Prvek = this.buttonSekVlozitPod, DefaultniHodnota = new ZkratkaConfig(false, false, false, 45 /* INSERT */ )} },
-                { "sekKlavesovaZkratkaVymazat", new Moznost { Prvek = this.buttonSekVymazat, DefaultniHodnota = new ZkratkaConfig(false, false, false, 46 /* DELETE */ )} },
-                { "sekKlavesovaZkratkaVymazatPod", new Moznost { Prvek = this.buttonSekVymazatPod, DefaultniHodnota = new ZkratkaConfig(true, false, false, 46 /* DELETE */ )} },
-                { "sekKlavesovaZkratkaVlozitEOC", new Moznost { Prvek = this.buttonSekVlozitEOC, DefaultniHodnota = new ZkratkaConfig(false, false, false, 35 /* END */ )} },
+                { "sekKlavesovaZkratkaUprava1", new Moznost { Prvek = this.buttonSekUprava1, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Enter)} },
+                { "sekKlavesovaZkratkaUprava2", new Moznost { Prvek = this.buttonSekUprava2, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Space)} },
+                { "sekKlavesovaZkratkaVlozitPod", new Moznost { Prvek = this.buttonSekVlozitPod, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Insert)} },
+                { "sekKlavesovaZkratkaVymazat", new Moznost { Prvek = this.buttonSekVymazat, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.Delete)} },
+                { "sekKlavesovaZkratkaVymazatPod", new Moznost { Prvek = this.buttonSekVymazatPod, DefaultniHodnota = new ZkratkaConfig(true, false, false, (int)Keys.Delete)} },
+                { "sekKlavesovaZkratkaVlozitEOC", new Moznost { Prvek = this.buttonSekVlozitEOC, DefaultniHodnota = new ZkratkaConfig(false, false, false, (int)Keys.End)} },
                 { "sekNenahravatZaEOC", new Moznost { Prvek = this.checkBoxSekNenahravazZaEOC, DefaultniHodnota = false } },
                 { "sekNenacitatZaEOC", new Moznost { Prvek = this.checkBoxSekNenacitatZaEOC, DefaultniHodnota = false } }
             };
@@ -191,8 +191,7 @@ namespace ElektrickePohony
             // Projde se cely Dictionary s nastavenimi pro otevreni dialogu
             foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni)
             {
-                dynamic value = kvp.Value.Prvek;
-                dynamic defaultValue = kvp.Value.DefaultniHodnota;
+                dynamic prvek = kvp.Value.Prvek;
 
                 // Zjisteni typu promenne z nastaveni
                 Type type = kvp.Value.DefaultniHodnota.GetType();
@@ -201,22 +200,22 @@ namespace ElektrickePohony
                 if (type == typeof(bool))
                 {
                     // Nastaveni pomoci vyberu metody pomoci stringu
-                    value.GetType().InvokeMember(
+                    prvek.GetType().InvokeMember(
                         "Checked",
                         System.Reflection.BindingFlags.SetProperty,
                         null,
-                        value,
+                        prvek,
                         new dynamic[] { (bool)Config.Default[kvp.Key] }
                         );
                 }
                 else if (type == typeof(int))
                 {
                     // Nastaveni pomoci vyberu metody pomoci stringu
-                    value.GetType().InvokeMember(
+                    prvek.GetType().InvokeMember(
                         "SelectedIndex",
                         System.Reflection.BindingFlags.SetProperty,
                         null,
-                        value,
+                        prvek,
                         new dynamic[] { (int)Config.Default[kvp.Key] }
                         );
                 }
@@ -261,18 +260,18 @@ namespace ElektrickePohony
                     // Zjisteni zda je zkratka prazdna
                     if (Config.Default[kvp.Key].ToString().Split(';')[3] == "0")
                     {
-                        value.Text = "-";
+                        prvek.Text = "-";
                     }
                     else
                     {
-                        value.Text = ((ZkratkaConfig)Config.Default[kvp.Key]).GetHumanReadable();
+                        prvek.Text = ((ZkratkaConfig)Config.Default[kvp.Key]).GetHumanReadable();
                     }
                 }
                 // Pokud se jedna o barvu
                 else if (type == typeof(Color))
                 {
                     // Nastaveni barvy na tlacitku
-                    value.BackColor = (Color)Config.Default[kvp.Key];
+                    prvek.BackColor = (Color)Config.Default[kvp.Key];
                 }
             }
 
@@ -332,7 +331,7 @@ namespace ElektrickePohony
                     ZkratkaConfig keybind = new ZkratkaConfig(e.Control, e.Alt, e.Shift, (int)e.KeyCode);
 
 
-                    // Kontrola duplikatu pro zkratky Regex
+                    // Kontrola duplikatu pro zkratky Registru
                     if (this.buttonPosledniKeybind.Name.StartsWith("buttonReg"))
                     {
                         // The new combination is compared, as ToString text, with every other
@@ -557,7 +556,7 @@ namespace ElektrickePohony
             // Projde se cely Dictionary s nastavenimi pro otevreni dialogu
             foreach (KeyValuePair<string, Moznost> kvp in this.nastaveni)
             {
-                dynamic value = kvp.Value.Prvek;
+                dynamic prvek = kvp.Value.Prvek;
                 dynamic defaultValue = kvp.Value.DefaultniHodnota;
 
                 // Zjisteni typu promenne z nastaveni
@@ -567,22 +566,22 @@ namespace ElektrickePohony
                 if (type == typeof(bool))
                 {
                     // Nastaveni pomoci vyberu metody pomoci stringu
-                    value.GetType().InvokeMember(
+                    prvek.GetType().InvokeMember(
                         "Checked",
                         System.Reflection.BindingFlags.SetProperty,
                         null,
-                        value,
+                        prvek,
                         new dynamic[] { (bool)defaultValue }
                         );
                 }
                 else if (type == typeof(int))
                 {
                     // Nastaveni pomoci vyberu metody pomoci stringu
-                    value.GetType().InvokeMember(
+                    prvek.GetType().InvokeMember(
                         "SelectedIndex",
                         System.Reflection.BindingFlags.SetProperty,
                         null,
-                        value,
+                        prvek,
                         new dynamic[] { (int)defaultValue }
                         );
                 }
@@ -626,11 +625,11 @@ namespace ElektrickePohony
                     // Zjisteni zda je zkratka prazdna
                     if (defaultValue.ToString().Split(';')[3] == "0")
                     {
-                        value.Text = "-";
+                        prvek.Text = "-";
                     }
                     else
                     {
-                        value.Text = ((ZkratkaConfig)defaultValue).GetHumanReadable();
+                        prvek.Text = ((ZkratkaConfig)defaultValue).GetHumanReadable();
                     }
 
                     // Ulozeni defaultni hodnoty
@@ -642,7 +641,7 @@ namespace ElektrickePohony
                 else if (type == typeof(Color))
                 {
                     // Nastaveni barvy na tlacitku
-                    value.BackColor = (Color)defaultValue;
+                    prvek.BackColor = (Color)defaultValue;
 
                     // Ulozeni defaultni hodnoty
                     Config.Default[kvp.Key] = (Color)defaultValue;
@@ -774,8 +773,8 @@ namespace ElektrickePohony
                             // Defaultni hodnota dane promenne
                             dynamic defaultValue = this.nastaveni[splitedRow[0]].DefaultniHodnota;
 
-                            // Konkretni hodnota z nastaveni pro danou promennou
-                            dynamic value = this.nastaveni[splitedRow[0]].Prvek;
+                            // Prvek, ktery hodnotu nastaveni zobrazuje
+                            dynamic prvek = this.nastaveni[splitedRow[0]].Prvek;
 
                             // Nacteni typu z defaultni hodnoty
                             Type type = defaultValue.GetType();
@@ -784,11 +783,11 @@ namespace ElektrickePohony
                             if (type == typeof(bool))
                             {
                                 // Nastaveni pomoci vyberu metody pomoci stringu
-                                value.GetType().InvokeMember(
+                                prvek.GetType().InvokeMember(
                                     "Checked",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
-                                    value,
+                                    prvek,
                                     new dynamic[] { bool.Parse(splitedRow[1]) }
                                     );
                             }
@@ -796,11 +795,11 @@ namespace ElektrickePohony
                             else if (type == typeof(int))
                             {
                                 // Nastaveni pomoci vyberu metody pomoci stringu
-                                value.GetType().InvokeMember(
+                                prvek.GetType().InvokeMember(
                                     "SelectedIndex",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
-                                    value,
+                                    prvek,
                                     new dynamic[] { int.Parse(splitedRow[1]) }
                                     );
                             }
@@ -850,13 +849,13 @@ namespace ElektrickePohony
 
                                 // A fourth ";"-separated field of "0" is the empty shortcut
                                 // written by the cancel buttons, and it is shown as "-".
-                                if (splitedRow[1].ToString().Split(';')[3] == "0")
+                                if (splitedRow[1].Split(';')[3] == "0")
                                 {
-                                    value.Text = "-";
+                                    prvek.Text = "-";
                                 }
                                 else
                                 {
-                                    value.Text = ((ZkratkaConfig)keybindConverter.ConvertFrom(splitedRow[1])).GetHumanReadable();
+                                    prvek.Text = ((ZkratkaConfig)keybindConverter.ConvertFrom(splitedRow[1])).GetHumanReadable();
                                 }
 
                                 // Ulozeni nactene hodnoty
@@ -868,7 +867,7 @@ namespace ElektrickePohony
                             else if (type == typeof(Color))
                             {
                                 // Nastaveni barvy na tlacitku
-                                value.BackColor = ColorTranslator.FromHtml(splitedRow[1]);
+                                prvek.BackColor = ColorTranslator.FromHtml(splitedRow[1]);
 
                                 // Ulozeni nactene hodnoty
                                 Config.Default[splitedRow[0]] = ColorTranslator.FromHtml(splitedRow[1]);
@@ -923,7 +922,7 @@ namespace ElektrickePohony
             // Prevedeni na lokalni kopii
             Button b = (Button)sender;
 
-            Dictionary<string, Moznost> kvp;
+            Dictionary<string, Moznost> nalezene;
 
             // Vyfiltruje se dictionary podle nazvu buttonu nad kterym se uzivatel kliknul
             try
@@ -931,7 +930,7 @@ namespace ElektrickePohony
                 // Maps the cancel button to its setting. For example, "buttonZrusitSekVlozitEOC"
                 // becomes "sekvloziteoc", which matches "sekKlavesovaZkratkaVlozitEOC" once
                 // "KlavesovaZkratka" is removed and both are lower-cased.
-                kvp = this.nastaveni.Where((kvp_) => kvp_.Key.Replace("KlavesovaZkratka", "").ToLower() == b.Name.Replace("buttonZrusit", "").ToLower()).ToDictionary(x => x.Key, y => y.Value);
+                nalezene = this.nastaveni.Where((kvp) => kvp.Key.Replace("KlavesovaZkratka", "").ToLower() == b.Name.Replace("buttonZrusit", "").ToLower()).ToDictionary(x => x.Key, y => y.Value);
             }
             catch (Exception)
             {
@@ -939,14 +938,14 @@ namespace ElektrickePohony
             }
 
             // Dave duplikatu, kdyby doslo zufalrou ke smazani dvou zkratek najednou
-            if (kvp.Count != 1)
+            if (nalezene.Count != 1)
             {
                 return;
             }
 
 
             // Pokud keyup handler nenahodi ukonceni zkratky, v tomto kroce se to udela, butoby doslo k chybe
-            if (this.cekaKeybind && this.buttonPosledniKeybind == this.nastaveni[kvp.First().Key].Prvek)
+            if (this.cekaKeybind && this.buttonPosledniKeybind == this.nastaveni[nalezene.First().Key].Prvek)
             {
                 this.buttonPosledniKeybind.BackColor = Color.FromKnownColor(KnownColor.Control);
                 // Uvolnime promenne pro modifier klavesy
@@ -954,15 +953,15 @@ namespace ElektrickePohony
                 this.modifierAlt = false;
                 this.modifierShift = false;
                 this.cekaKeybind = false;
-                this.key = ""; ;
+                this.key = "";
                 this.buttonPosledniKeybind = null;
             }
 
             // Vymazani zkratky v nastavenich
-            this.nastaveni[kvp.First().Key].Prvek.Text = "-";
+            this.nastaveni[nalezene.First().Key].Prvek.Text = "-";
 
             // Provedeni ODPOVIDAJICI zmeny v nastaveni
-            Config.Default[kvp.First().Key] = new ZkratkaConfig(false, false, false, 0);
+            Config.Default[nalezene.First().Key] = new ZkratkaConfig(false, false, false, 0);
             Config.Default.Save();
         }
         #endregion
