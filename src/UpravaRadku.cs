@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -15,10 +14,6 @@ namespace ElektrickePohony
     /// </summary>
     public class UpravaRadku : Form
     {
-        // Imports the required function 
-        [DllImport("user32.dll")]
-        static extern bool GetCaretPos(out Point lpPoint);
-
         private readonly Utils utils = new Utils();
         /// <summary>
         /// The caller reads this after OK. It may be a different instance from the one passed to
@@ -48,16 +43,6 @@ namespace ElektrickePohony
             InitializeComponent();
             // Any UI language other than English gets Czech texts.
             bCZ = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName != "en";
-        }
-
-        /// <summary>
-        /// GetCaretPos gives the caret position in client coordinates, which is turned into a
-        /// character index in the text box.
-        /// </summary>
-        private int GetCaretIdx()
-        {
-            GetCaretPos(out Point pnt);
-            return textBoxParametry.GetCharIndexFromPosition(pnt);
         }
 
         private void UpravaRadku_Load(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Threading;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Linq;
 using System.Collections.Generic;
@@ -45,18 +44,6 @@ namespace ElektrickePohony
         RadioButton radioButtonTrue = new RadioButton();
         RadioButton radioButtonFalse = new RadioButton();
         readonly TextBox textBox = new TextBox();
-
-        [DllImport("user32.dll")]
-        static extern bool GetCaretPos(out Point lpPoint);
-
-        /// <summary>
-        /// Maps the Win32 caret position in client coordinates to a character index in textBox.
-        /// </summary>
-        int GetCaretIdx()
-        {
-            GetCaretPos(out Point p);
-            return textBox.GetCharIndexFromPosition(p);
-        }
 
         public UpravaRegistru(Registr registr, int adresaSaveData = -1)
         {
