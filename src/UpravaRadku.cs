@@ -14,7 +14,6 @@ namespace ElektrickePohony
     /// </summary>
     public class UpravaRadku : Form
     {
-        private readonly Utils utils = new Utils();
         /// <summary>
         /// The caller reads this after OK. It may be a different instance from the one passed to
         /// the constructor, because choosing another command replaces it.
@@ -121,7 +120,7 @@ namespace ElektrickePohony
             }
 
             Prikaz.ValueStatus valResult;
-            Jednotky und = cmd.GetCmd().GetUnits();
+            Jednotky jednotky = cmd.GetCmd().GetUnits();
             // A trailing comma gets a zero so that "12," parses as 12,0.
             if (textBoxParametry.Text.Last().ToString() == ",")
                 textBoxParametry.Text += "0";
@@ -133,7 +132,7 @@ namespace ElektrickePohony
             }
             // With conversion active the user types in converted units, and Convert turns the
             // entry back into the stored value. Load does the reverse with ConvertBack.
-            if (und.prevod && g_Pohon.Pohon["je"] == 1)
+            if (jednotky.prevod && g_Pohon.Pohon["je"] == 1)
                 valResult = cmd.SetValue(g_Pohon.Convert(cmd.GetCmdName(), hodnota));
             else
                 valResult = cmd.SetValue(hodnota);
@@ -158,31 +157,31 @@ namespace ElektrickePohony
         {
             labelJednotky.Text = "";
             labelVypocet.Text = "";
-            Jednotky und = cmd.GetCmd().GetUnits();
+            Jednotky jednotky = cmd.GetCmd().GetUnits();
             // A null unit name marks a command without a numeric value, so both labels stay blank.
-            if (und.normalni_cz != null)
+            if (jednotky.normalni_cz != null)
             {//je to číselná proměnná
-                if (und.prevod && g_Pohon.Pohon["je"] == 1)
+                if (jednotky.prevod && g_Pohon.Pohon["je"] == 1)
                 {// je nutný převod
                     // Text that is not yet a number, such as "-" or a lone ",", leaves the computed
                     // label blank.
                     if (bCZ)
                     {
                         if (float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out float hodnota))
-                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_cz;
-                        labelJednotky.Text = und.po_prevodu_cz;
+                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + jednotky.normalni_cz;
+                        labelJednotky.Text = jednotky.po_prevodu_cz;
                     }
                     else
                     {
                         if (float.TryParse(textBoxParametry.Text, NumberStyles.Float, CultureInfo.GetCultureInfo("cs"), out float hodnota))
-                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + und.normalni_en;
-                        labelJednotky.Text = und.po_prevodu_en;
+                            labelVypocet.Text = Math.Round(g_Pohon.Convert(cmd.GetCmdName(), hodnota), 2).ToString(CultureInfo.GetCultureInfo("cs")) + " " + jednotky.normalni_en;
+                        labelJednotky.Text = jednotky.po_prevodu_en;
                     }
                 }
                 else if (bCZ)
-                    labelJednotky.Text = und.normalni_cz;
+                    labelJednotky.Text = jednotky.normalni_cz;
                 else
-                    labelJednotky.Text = und.normalni_en;
+                    labelJednotky.Text = jednotky.normalni_en;
             }
         }
 

@@ -57,9 +57,9 @@ namespace ElektrickePohony
         private void UpravaRegistru_Load(object sender, EventArgs e)
         {
             labelPopisRegistru.Text = utils.popisRegistru(registr.Jmeno, bCZ);
-            // Type 17 is edited with two radio buttons, and only the exact string "True" selects
+            // Type 0x11 is edited with two radio buttons, and only the exact string "True" selects
             // the first.
-            if (registr.DatovyTyp == 17)
+            if (registr.DatovyTyp == 0x11)
             {
                 if (registr.Hodnota == "True")
                 {
@@ -84,68 +84,68 @@ namespace ElektrickePohony
                 textBox.Size = new Size(171, 20);                
                 switch (registr.DatovyTyp)
                 {
-                    case 1:
+                    case 0x01:
                         maxDelka = 1;
                         jeCislo = true;                       
                         break;
 
-                    case 129:
+                    case 0x81:
                         maxDelka = 1;
                         jeCislo = true;                        
                         muzeZapor = true;
                         break;
 
-                    case 2:
+                    case 0x02:
                         maxDelka = 2;
                         jeCislo = true;                        
                         break;
 
-                    case 130:
+                    case 0x82:
                         maxDelka = 2;
                         jeCislo = true;                        
                         muzeZapor = true;
                         break;
 
-                    case 4:
+                    case 0x04:
                         maxDelka = 4;
                         jeCislo = true;                       
                         break;
 
-                    case 132:
+                    case 0x84:
                         maxDelka = 4;
                         jeCislo = true;                      
                         muzeZapor = true;
                         break;
 
-                    case 8:
+                    case 0x08:
                         maxDelka = 8;
                         jeCislo = true;                    
                         break;
 
-                    case 136:
+                    case 0x88:
                         maxDelka = 8;
                         jeCislo = true;
                         
                         muzeZapor = true;
                         break;
 
-                    case 68:
+                    case 0x44:
                         maxDelka = 4;
                         jeCislo = true;
                         jeFloat = true;
                         muzeZapor = true;
                         break;
 
-                    case 72:
+                    case 0x48:
                         maxDelka = 8;
                         jeCislo = true;
                         jeDouble = true;
                         muzeZapor = true;
                         break;
 
-                    // Type 120 leaves jeCislo false, so typed and pasted text goes through
+                    // Type 0x78 leaves jeCislo false, so typed and pasted text goes through
                     // unfiltered.
-                    case 120:
+                    case 0x78:
                         maxDelka = 8;                       
                         break;
 
@@ -160,7 +160,7 @@ namespace ElektrickePohony
 
             // If either attribute flag is 1, the register cannot be changed; the OK and EEPROM
             // handlers repeat this check.
-            if (registr.Atributy[0] == (byte)1 || registr.Atributy[1] == (byte)1)
+            if (registr.Atributy[0] == 1 || registr.Atributy[1] == 1)
             {
                 radioButtonFalse.Enabled = false;
                 radioButtonTrue.Enabled = false;
@@ -169,7 +169,7 @@ namespace ElektrickePohony
 
             // Saving to permanent memory needs both the attribute flag and an address from the
             // caller.
-            if (registr.Atributy[2] == (byte)1 && saveData != -1)
+            if (registr.Atributy[2] == 1 && saveData != -1)
             {
                 buttonEEPROM.Enabled = true;
             }
@@ -184,7 +184,7 @@ namespace ElektrickePohony
 
             // Ctrl+A, Ctrl+C and Ctrl+V also fall through to the numeric filter below, and as
             // non-digits they stay Handled there.
-            int znak = (int)e.KeyChar;
+            int znak = e.KeyChar;
 
             //ctrl+A
             if (znak == 1)
@@ -307,7 +307,7 @@ namespace ElektrickePohony
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            if (registr.Atributy[0] == (byte)1 || registr.Atributy[1] == (byte)1)
+            if (registr.Atributy[0] == 1 || registr.Atributy[1] == 1)
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
@@ -319,68 +319,68 @@ namespace ElektrickePohony
             {
                 switch (registr.DatovyTyp)
                 {
-                    case 17:
+                    case 0x11:
                         // A boolean is sent as one byte, 255 for True and 0 for False.
                         Data = new byte[1] { (byte)((this.radioButtonTrue.Checked) ? 255 : 0) };
                         break;
 
-                    case 1:
+                    case 0x01:
                         // Goes through short and keeps the low byte: 200 gives {0xC8, 0x00}, and
                         // [0] is 0xC8.
                         Data = new byte[1] { BitConverter.GetBytes((short)byte.Parse(textBox.Text))[0] };
                         break;
 
-                    case 129:
+                    case 0x81:
                         // A negative value keeps its two's-complement low byte: -5 gives {0xFB,
                         // 0xFF}, and [0] is 0xFB.
                         Data = new byte[1] { BitConverter.GetBytes((short)sbyte.Parse(textBox.Text))[0] };
                         break;
 
-                    case 2:
+                    case 0x02:
                         // BitConverter writes in machine byte order, which is little-endian on
                         // x86/x64, so 258 becomes {0x02, 0x01}.
                         Data = BitConverter.GetBytes(ushort.Parse(textBox.Text));
                         break;
 
-                    case 130:
+                    case 0x82:
                         Data = BitConverter.GetBytes(short.Parse(textBox.Text));
                         break;
 
-                    case 4:
+                    case 0x04:
                         Data = BitConverter.GetBytes(uint.Parse(textBox.Text));
                         break;
 
-                    case 132:
+                    case 0x84:
                         Data = BitConverter.GetBytes(int.Parse(textBox.Text));
                         break;
 
-                    case 8:
+                    case 0x08:
                         Data = BitConverter.GetBytes(ulong.Parse(textBox.Text));
                         break;
 
-                    case 136:
+                    case 0x88:
                         Data = BitConverter.GetBytes(long.Parse(textBox.Text));
                         break;
 
                     // The key filter's comma is the decimal separator; the value shown at the
                     // start is in the system's own form, e.g. "1.5" under English.
-                    case 68:
+                    case 0x44:
                         Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
-                    case 72:
+                    case 0x48:
                         Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
-                    case 120:
+                    case 0x78:
                     // The string is sent as UTF-8 bytes with no length check here.
-                    Data = System.Text.Encoding.UTF8.GetBytes(textBox.Text.ToString());
+                    Data = System.Text.Encoding.UTF8.GetBytes(textBox.Text);
                         break;
                 }
             }
             catch (Exception) { MessageBox.Show((bCZ) ? "Zadaná hodnota přesahuje minimální/maximální hodnout pro datový typ registru!" : "The specified value exceeds minimum/maximum value for the register data type!", (bCZ) ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             // DataHR keeps the value as entered, for display; Data holds the bytes to send.
-            if (registr.DatovyTyp == 17)
+            if (registr.DatovyTyp == 0x11)
             {
                 DataHR = (radioButtonTrue.Checked) ? "True" : "False";
             }
@@ -397,7 +397,7 @@ namespace ElektrickePohony
         /// </summary>
         private void buttonEEPROM_Click(object sender, EventArgs e)
         {
-            if (registr.Atributy[0] == (byte)1 || registr.Atributy[1] == (byte)1)
+            if (registr.Atributy[0] == 1 || registr.Atributy[1] == 1)
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
@@ -408,58 +408,58 @@ namespace ElektrickePohony
                 switch (registr.DatovyTyp)
                 {
 
-                    case 17:
+                    case 0x11:
                         Data = new byte[1] { (byte)((this.radioButtonTrue.Checked) ? 255 : 0) };
                         break;
 
-                    case 1:
+                    case 0x01:
                         Data = new byte[1] { BitConverter.GetBytes((short)byte.Parse(textBox.Text))[0] };
                         break;
 
-                    case 129:
+                    case 0x81:
                         Data = new byte[1] { BitConverter.GetBytes((short)sbyte.Parse(textBox.Text))[0] };
                         break;
 
-                    case 2:
+                    case 0x02:
                         Data = BitConverter.GetBytes(ushort.Parse(textBox.Text));
                         break;
 
-                    case 130:
+                    case 0x82:
                         Data = BitConverter.GetBytes(short.Parse(textBox.Text));
                         break;
 
-                    case 4:
+                    case 0x04:
                         Data = BitConverter.GetBytes(uint.Parse(textBox.Text));
                         break;
 
-                    case 132:
+                    case 0x84:
                         Data = BitConverter.GetBytes(int.Parse(textBox.Text));
                         break;
 
-                    case 8:
+                    case 0x08:
                         Data = BitConverter.GetBytes(ulong.Parse(textBox.Text));
                         break;
 
-                    case 136:
+                    case 0x88:
                         Data = BitConverter.GetBytes(long.Parse(textBox.Text));
                         break;
 
-                    case 68:
+                    case 0x44:
                         Data = BitConverter.GetBytes(float.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
-                    case 72:
+                    case 0x48:
                         Data = BitConverter.GetBytes(double.Parse(textBox.Text.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
                         break;
 
-                    case 120:
-                        Data = System.Text.Encoding.UTF8.GetBytes(textBox.Text.ToString());
+                    case 0x78:
+                        Data = System.Text.Encoding.UTF8.GetBytes(textBox.Text);
                         break;
                 }
             }
             catch (Exception) { MessageBox.Show((bCZ) ? "Zadaná hodnota přesahuje minimální/maximální hodnout pro datový typ registru!" : "The specified value exceeds minimum/maximum value for the register data type!", (bCZ) ? "Chyba" : "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
-            if (registr.DatovyTyp == 17)
+            if (registr.DatovyTyp == 0x11)
             {
                 DataHR = (radioButtonTrue.Checked) ? "True" : "False";
             }
