@@ -290,9 +290,8 @@ namespace ElektrickePohony
                 if (cmd.IsValueConstant())
                 {
                     // One byte is sent instead of four, and the passed value is ignored.
-                    byte[] value_or = { cmd.GetConstantValue() };
                     this.value = Convert.ToSingle(cmd.GetConstantValue());
-                    cmd_value = value_or;
+                    cmd_value = new byte[] { cmd.GetConstantValue() };
                 }
                 else if (cmd.SpecificValueAllowed())
                 {

@@ -308,8 +308,7 @@ namespace ElektrickePohony
         /// </summary>
         public static Prikaz NewPrikaz(string name, float val = 0)
         {
-            Prikaz prikaz = new Prikaz(GetPrikazConfig(name), val, 0f);
-            return prikaz;
+            return new Prikaz(GetPrikazConfig(name), val, 0f);
         }
 
         /// <summary>
