@@ -405,7 +405,7 @@ namespace ElektrickePohony
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message.ToString());
+                                MessageBox.Show(ex.Message);
                                 this.Enabled = true;
                                 return;
                             }
@@ -527,7 +527,7 @@ namespace ElektrickePohony
             String[] ports = SerialPort.GetPortNames();
             foreach (string port in ports)
             {
-                comboBoxPortDesky.Items.Add(port.ToString());
+                comboBoxPortDesky.Items.Add(port);
             }
             comboBoxPortDesky.Refresh();
             if (!string.IsNullOrEmpty(nazevPortu))
