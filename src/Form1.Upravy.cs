@@ -115,19 +115,19 @@ namespace ElektrickePohony
                 switch (data.Count())
                 {
                     case 1:
-                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low, data[0] }, false);
+                        deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, idx_high, idx_low, data[0] }, false);
                         break;
                     case 2:
-                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low, data[1], data[0] }, false);
+                        deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, idx_high, idx_low, data[1], data[0] }, false);
                         break;
                     case 4:
-                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low, data[3], data[2], data[1], data[0] }, false);
+                        deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, idx_high, idx_low, data[3], data[2], data[1], data[0] }, false);
                         break;
                     case 8:
-                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low, data[7], data[6], data[5], data[4], data[3], data[2], data[1], data[0] }, false);
+                        deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, idx_high, idx_low, data[7], data[6], data[5], data[4], data[3], data[2], data[1], data[0] }, false);
                         break;
                     default:
-                        deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', idx_high, idx_low }.Concat(data.Reverse()).ToArray(), false);
+                        deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, idx_high, idx_low }.Concat(data.Reverse()).ToArray(), false);
                         break;
                 }
 
@@ -146,7 +146,7 @@ namespace ElektrickePohony
             {
                 byte saveDataHigh = (byte)(saveData >> 8);
                 byte saveDataLow = (byte)(saveData & 0xFF);
-                deska.PosliDataAZpracujOdpoved(new byte[] { (byte)'B', saveDataHigh, saveDataLow, idx_high, idx_low }, false);
+                deska.PosliDataAZpracujOdpoved(new byte[] { 0x42, saveDataHigh, saveDataLow, idx_high, idx_low }, false);
                 while (!deska.DataPripravena) { System.Threading.Thread.Sleep(1); }
                 if (deska.DataChyba)
                 {
